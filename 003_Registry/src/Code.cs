@@ -4,7 +4,6 @@ using System.Text;
 using System.Security.Cryptography;
 using System.IO;
 using System.Xml.Serialization;
-using XhControls;
 
 namespace Registry
 {

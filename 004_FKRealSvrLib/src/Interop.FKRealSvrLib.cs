@@ -22,6 +22,8 @@ namespace FKRealSvrLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(2)]
         public virtual extern int CloseNetwork(int anHostPort);
+
+        public virtual extern event _DFKRealSvrEvents_OnReceiveGLogDataEventHandler OnReceiveGLogData;
     }
 
     [ComImport]

@@ -1,0 +1,24 @@
+using System;
+using System.Data;
+using TimeSystem.Model;
+namespace TimeSystem.IDAL
+{
+	/// <summary>
+	/// 接口层att_day_temp
+	/// </summary>
+	public interface Iatt_day_temp
+	{
+		#region  成员方法
+		int GetMaxId();
+		bool Exists(int id);
+		int Add(TimeSystem.Model.att_day model);
+		void Update(TimeSystem.Model.att_day model);
+		void Delete(int id);
+		void Delete(int id, DateTime d1, DateTime d2);
+		void Delete();
+		TimeSystem.Model.att_day GetModel(int id);
+		DataSet GetList(string strWhere);
+		DataSet GetList(string strWhere, int contion);
+		#endregion  成员方法
+	}
+}

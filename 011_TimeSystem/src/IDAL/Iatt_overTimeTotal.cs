@@ -1,0 +1,21 @@
+using System;
+using System.Data;
+using TimeSystem.Model;
+namespace TimeSystem.IDAL
+{
+	/// <summary>
+	/// 接口层att_overTimeTotal
+	/// </summary>
+	public interface Iatt_overTimeTotal
+	{
+		#region  成员方法
+		int GetMaxId();
+		bool Exists(int id);
+		int Add(TimeSystem.Model.att_overTimeTotal model);
+		void Update(TimeSystem.Model.att_overTimeTotal model);
+		void Delete(int id);
+		TimeSystem.Model.att_overTimeTotal GetModel(int id);
+		DataSet GetList(string strWhere);
+		#endregion  成员方法
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Data;
+using TimeSystem.Model;
+namespace TimeSystem.IDAL
+{
+	/// <summary>
+	/// 接口层group_period
+	/// </summary>
+	public interface Igroup_period
+	{
+		#region  成员方法
+		int GetMaxId();
+		bool Exists(int id);
+		int Add(TimeSystem.Model.group_period model);
+		void Update(TimeSystem.Model.group_period model);
+		void Delete(int id);
+		TimeSystem.Model.group_period GetModel(int id);
+		DataSet GetList(string strWhere);
+		#endregion  成员方法
+	}
+}
