@@ -431,11 +431,11 @@ namespace TimeSystem
                 if (XlColour == null)
                 {
                     XlColour = customPalette.AddColor(SystemColour.R, SystemColour.G, SystemColour.B);
-                    XLColour = XlColour.GetIndex();
+                    XLColour = XlColour.Indexed;
                 }
                 else
                 {
-                    XLColour = XlColour.GetIndex();
+                    XLColour = XlColour.Indexed;
                 }
                 return XLColour;
             }
