@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace TimeSystem
 {
     /// <summary>
-    /// Shows a splash window while a long task runs: Show(typeof(SplashForm)), Status, Close().
+    /// Shows a splash window while a long task runs: Show(typeof(SplashForm)), setting Status, Close().
     /// </summary>
     public static class Splasher
     {
@@ -20,7 +20,6 @@ namespace TimeSystem
 
         public static string Status
         {
-            get { return splash is SplashForm ? ((SplashForm)splash).Status : ""; }
             set
             {
                 if (splash is SplashForm)
@@ -60,7 +59,6 @@ namespace TimeSystem
 
         public string Status
         {
-            get { return status.Text; }
             set { status.Text = value; status.Refresh(); }
         }
     }
