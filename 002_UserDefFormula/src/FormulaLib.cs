@@ -316,8 +316,8 @@ namespace UserDefFormula
         /// <returns></returns>
         public double IfGeqElse(double dgeq, double dif, double delse)
         {
-            // Because the test is against +deltaZero, a value of exactly 0 picks delse.
-            if (dgeq >= deltaZero)
+            // Tested against -deltaZero, so 0 and a tiny negative leftover pick dif.
+            if (dgeq >= -deltaZero)
             {
                 return dif;
             }

@@ -56,6 +56,7 @@ namespace TimeSystem.Tests
             Assert.Equal("7", table.Parse("FormulaLib.If(1,7,9)"));
             Assert.Equal("9", table.Parse("FormulaLib.If(0,7,9)"));
             Assert.Equal("10", table.Parse("FormulaLib.IfGreElse(5-3,10,20)"));
+            Assert.Equal("10", table.Parse("FormulaLib.IfGeqElse(5-5,10,20)"));
             Assert.Equal("3", table.Parse("FormulaLib.Round(2.5)"));
             Assert.Equal("8", table.Parse("FormulaLib.Max(3,8)+0"));
         }
