@@ -44,6 +44,10 @@ namespace TimeSystem.Tests
             Assert.Equal(8, Compute("Math.Pow(2,3)"));
             Assert.Equal(4, Compute("Sqrt(16)"));
             Assert.Equal(13, Compute("MathLib.IfGreElse(5-3,10,20)+3"));
+            Assert.Equal(10, Compute("MathLib.IfGeqElse(5-5,10,20)"));
+            Assert.Equal(10, Compute("MathLib.IfLeqElse(3-8,10,20)"));
+            Assert.Equal(8, Compute("Math.Max(3,8)"));
+            Assert.Equal(6, Compute("2\t*3"));
         }
 
         [Fact]
@@ -78,6 +82,7 @@ namespace TimeSystem.Tests
             Assert.Equal("The number of parameters do not matched!",
                 Assert.Throws<Exception>(() => Compute("MathLib.Gre(1)")).Message);
             Assert.Contains("shold has value", Assert.Throws<Exception>(() => Compute("x+1")).Message);
+            Assert.Equal("function MathLib.INT can not be computed.", Assert.Throws<Exception>(() => Compute("MathLib.INT(1e20)+1")).Message);
         }
     }
 }

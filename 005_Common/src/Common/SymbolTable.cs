@@ -276,6 +276,10 @@ namespace FormulaParse
 						// variable that depends on another may read a cached value that was not
 						// yet refreshed.
 						mini_Symbol.Value = _Parser.Compute(mini_Symbol.Expr);
+						if (e != null)
+						{
+							e(key, mini_Symbol.Expr, mini_Symbol.Value);
+						}
 					}
 				}
 

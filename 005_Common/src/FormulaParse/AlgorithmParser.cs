@@ -51,11 +51,13 @@ namespace FormulaParse
 			MethodInfo[] methodInfos = lib_Type.GetMethods();
 			foreach(MethodInfo mi in methodInfos)
 			{
-				// Overloads share a name, so only the first overload GetMethods returns is kept;
-				// Max(1, 2) may bind to any of them.
-				if (clsLib.MethodTable[mi.Name] == null)
+				// Overloads share a name, so one is kept per name: the one taking only doubles
+				// where there is one, else the first that GetMethods returns.
+				MethodInfo kept = (MethodInfo)clsLib.MethodTable[mi.Name];
+				if (kept == null || (Array.TrueForAll(mi.GetParameters(), p => p.ParameterType == typeof(double))
+					&& !Array.TrueForAll(kept.GetParameters(), p => p.ParameterType == typeof(double))))
 				{
-					clsLib.MethodTable.Add(mi.Name, mi);
+					clsLib.MethodTable[mi.Name] = mi;
 				}
 			}
 			// Math methods are static, so a null Invoker is enough for them.
@@ -140,9 +142,7 @@ namespace FormulaParse
 				//else nothing，获得符号
 				else 
 				{
-					// Any other character is skipped; the extra increment also skips the next
-					// character.
-					pos++;
+					// Any other character ends the token and is skipped by itself.
 					break;
 				}
 			}
@@ -556,15 +556,15 @@ namespace FormulaParse
 						try
 						{
 							// A null return value or any exception inside the function is
-							// swallowed, and nothing is pushed; a later operator then pops the
-							// wrong operand.
+							// raised as an error, so no operand goes missing.
 							string result = methodInfo.Invoke(invoker, parameters).ToString();
 
 							operandStack.Push(result);                          //函数执行完成，返回值放栈中待运算
 						}
 						
-						catch
+						catch (Exception ex)
 						{
+							throw new Exception(string.Format("function {0} can not be computed.", eachToken), ex);
 						}
 					}
 					else

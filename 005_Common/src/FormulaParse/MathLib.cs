@@ -135,8 +135,8 @@ namespace FormulaParse
 
 		public double IfGeqElse(double dgeq, double dif, double delse)
 		{
-			// A tiny positive value below 1e-9, or zero itself, falls to delse here.
-			return (dgeq >= deltaZero)? dif : delse;
+			// Zero itself, or a tiny negative leftover down to -1e-9, counts as greater-or-equal.
+			return (dgeq >= -deltaZero)? dif : delse;
 		}
 
 		public double IfLesElse(double dles, double dif, double delse)
@@ -146,9 +146,8 @@ namespace FormulaParse
 
 		public double IfLeqElse(double dleq, double dif, double delse)
 		{
-			// Despite the name, this is true only when dleq lies in [-1e-9, 1e-9), so negative
-			// values beyond that go to delse.
-			return ((dleq < deltaZero)&&(dleq >= -deltaZero))? dif: delse;
+			// Any negative value, zero, or a tiny positive leftover below 1e-9 picks dif.
+			return (dleq < deltaZero)? dif: delse;
 		}
 
 		public double Exp(double x)
