@@ -9,8 +9,8 @@ namespace TimeSystem
 		/// <summary>
 		/// Writes grid row i on sheet sheetIndex as the person at the marker cell, one grid column
 		/// per sheet column from the marker's column on; sets oldempID from the row's ID column,
-		/// moves i on to the last of the rows that follow for the same person, and names the file
-		/// for that person (the ID, then ".xls").
+		/// moves i on to the last of the rows that follow for the same person (and past the
+		/// new-entry row), and names the file for that person (the ID, then ".xls").
 		/// </summary>
 		private static void writesheet(ref NPOI.HSSF.UserModel.HSSFWorkbook workbook, int sheetIndex, ref DataGridView datagridview,
 			string marker, ref int oldempID, int idCol, ref string xlsnameFilePath, ref int i)
@@ -18,9 +18,9 @@ namespace TimeSystem
 			ISheet sheet = workbook.GetSheetAt(sheetIndex);
 			ICell start = FindMarker(sheet, marker);
 			writerow(sheet, start.RowIndex, start.ColumnIndex, datagridview.Rows[i]);
-			oldempID = Convert.ToInt32(datagridview.Rows[i].Cells[idCol].Value.ToString());
-			while (i + 1 < datagridview.RowCount && datagridview.Rows[i + 1].Cells[idCol].Value != null
-				&& datagridview.Rows[i + 1].Cells[idCol].Value.ToString() == oldempID.ToString())
+			oldempID = Convert.ToInt32(datagridview.Rows[i].Cells[idCol].Value);
+			while (i + 1 < datagridview.RowCount && (datagridview.Rows[i + 1].IsNewRow || datagridview.Rows[i + 1].Cells[idCol].Value != null
+				&& datagridview.Rows[i + 1].Cells[idCol].Value.ToString() == oldempID.ToString()))
 			{
 				i++;
 			}

@@ -13,7 +13,7 @@ namespace TimeSystem
 		/// <summary>
 		/// Builds comma-separated text from every column and every row. Each field, headers
 		/// included, is followed by a comma, so every line ends with ","; values are written
-		/// without quoting or escaping. A null cell value throws on ToString.
+		/// without quoting or escaping. A null cell value is written as an empty field.
 		/// </summary>
 		public static void OutputText(ref DataGridView  datagridView)
 		{
@@ -36,8 +36,8 @@ namespace TimeSystem
                 // as it has columns.
                 for (int i = 0; i < datatable.Columns.Count; i++)
 				{
-					datarow[i]=gridviewRow.Cells[i].Value.ToString();
-                    str.Append(gridviewRow.Cells[i].Value.ToString() + ",");
+					datarow[i]=Convert.ToString(gridviewRow.Cells[i].Value);
+                    str.Append(Convert.ToString(gridviewRow.Cells[i].Value) + ",");
 				}
                 str.Append(Environment.NewLine);
                 datatable.Rows.Add(datarow);
@@ -78,8 +78,8 @@ namespace TimeSystem
                 DataRow datarow = datatable.NewRow();
                 for (int i = 0; i < datatable.Columns.Count; i++)
 				{
-					datarow[i]=gridviewRow.Cells[i].Value.ToString();
-                    str.Append(gridviewRow.Cells[i].Value.ToString() + ",");
+					datarow[i]=Convert.ToString(gridviewRow.Cells[i].Value);
+                    str.Append(Convert.ToString(gridviewRow.Cells[i].Value) + ",");
 				}
                 str.Append(Environment.NewLine);
                 datatable.Rows.Add(datarow);
@@ -211,9 +211,9 @@ namespace TimeSystem
                     //f0. NEXT RECORD
                     if (i + 1 < datagridview2.RowCount)
                     {
-                        // Convert.ToInt32 throws if cell 2 of the next row is not an integer
-                        // string. The exception is caught below and only its message is shown.
-                        oldempID = Convert.ToInt32(datagridview2.Rows[i + 1].Cells[2].Value.ToString());
+                        // An empty cell 2 gives 0; any other value that is not an integer throws,
+                        // and the exception is caught below and only its message is shown.
+                        oldempID = Convert.ToInt32(datagridview2.Rows[i + 1].Cells[2].Value);
                     }
 
                     //f5.SAVE FILE
@@ -238,6 +238,10 @@ namespace TimeSystem
             {
                 MessageBox.Show(ex.Message);
                 return;
+            }
+            finally
+            {
+                if (fileStream != null) fileStream.Close();
             }
         }
 
@@ -303,7 +307,7 @@ namespace TimeSystem
                     //f0. NEXT RECORD
                     if (i + 1 < dataGridView1.RowCount)
                     {
-                        oldempID = Convert.ToInt32(dataGridView1.Rows[i + 1].Cells[2].Value.ToString());
+                        oldempID = Convert.ToInt32(dataGridView1.Rows[i + 1].Cells[2].Value);
                     }
 
                     //f5.SAVE FILE
@@ -328,6 +332,10 @@ namespace TimeSystem
             {
                 MessageBox.Show(ex.Message);
                 return;
+            }
+            finally
+            {
+                if (fileStream != null) fileStream.Close();
             }
 
         }
@@ -412,6 +420,10 @@ namespace TimeSystem
             {
                 MessageBox.Show(ex.Message);
                 return;
+            }
+            finally
+            {
+                if (fileStream != null) fileStream.Close();
             }
 
         }

@@ -111,7 +111,7 @@ namespace TimeSystem.Tests
         [Fact]
         public void OutputTextAndXml()
         {
-            var grid = Grid(Headers, new object[] { "Li", "HR", 1, 8 }, new object[] { "Wang", "IT", 2, 7.5 });
+            var grid = Grid(Headers, new object[] { "Li", "HR", 1, 8 }, new object[] { "Wang", "IT", 2, null });
             using (var dialogs = new Dialogs { SavePath = Path.Combine(folder, "grid.txt") })
             {
                 DataGridViewOutput.OutputText(ref grid);
@@ -119,12 +119,12 @@ namespace TimeSystem.Tests
                 DataGridViewOutput.OutputXML(ref grid);
             }
             string nl = Environment.NewLine;
-            Assert.Equal("Name,Dept,EmpID,Hours," + nl + "Li,HR,1,8," + nl + "Wang,IT,2,7.5," + nl, File.ReadAllText(Path.Combine(folder, "grid.txt")));
+            Assert.Equal("Name,Dept,EmpID,Hours," + nl + "Li,HR,1,8," + nl + "Wang,IT,2,," + nl, File.ReadAllText(Path.Combine(folder, "grid.txt")));
             var table = new DataSet();
             table.ReadXml(Path.Combine(folder, "grid.xml"));
             Assert.Equal(2, table.Tables["temp"].Rows.Count);
             Assert.Equal("Wang", table.Tables["temp"].Rows[1]["Name"]);
-            Assert.Equal("7.5", table.Tables["temp"].Rows[1]["Hours"]);
+            Assert.Equal("", table.Tables["temp"].Rows[1]["Hours"]);
         }
 
         [Fact]
@@ -162,9 +162,11 @@ namespace TimeSystem.Tests
             var persons = Grid(new[] { "Name", "Dept", "EmpID" }, new object[] { "Li", "HR", 1 }, new object[] { "Wang", "IT", 2 });
             var attendance = Grid(new[] { "Date", "In", "EmpID" }, new object[] { "12-01", "08:30", 1 }, new object[] { "12-01", "08:45", 2 }, new object[] { "12-02", "08:20", 1 });
             var leave = Grid(new[] { "Date", "Type", "EmpID" }, new object[] { "12-03", "Sick", 2 });
-            using (new Dialogs { Folder = folder })
+            persons.AllowUserToAddRows = true;
+            using (var dialogs = new Dialogs { Folder = folder })
             {
                 DataGridViewOutput.Export2Excellist(ref attendance, ref persons, ref leave, 1);
+                Assert.Equal(new[] { "ok,Done!" }, dialogs.Messages);
             }
             string li = Path.Combine(folder, "L_1.xls"), wang = Path.Combine(folder, "L_2.xls");
             Assert.Equal("Li", Row(li, 0, 1).GetCell(0).StringCellValue);

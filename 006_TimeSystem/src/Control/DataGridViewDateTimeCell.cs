@@ -18,23 +18,24 @@ namespace TimeSystem.Control
         }
 
         /// <summary>
-        /// Loads the cell value into the editing control. Value must not be null here, because
-        /// ToString is called on it.
+        /// Loads the cell value into the editing control; a cell without a value shows the
+        /// default new-row value, the current time.
         /// </summary>
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             // Set the value of the editing control to the current cell value.
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DataGridViewDateTimeEditingControl ctl = DataGridView.EditingControl as DataGridViewDateTimeEditingControl;
+            object value = this.Value ?? this.DefaultNewRowValue;
             // A string longer than six characters is taken to contain a date and is parsed as it
             // is. A shorter one is taken as a bare time such as "8:30" and gets a fixed date
             // placed in front, so that Convert.ToDateTime can parse it.
-            if (this.Value.ToString().Length > 6)
+            if (value.ToString().Length > 6)
             {
-                ctl.Value = Convert.ToDateTime(Value);
+                ctl.Value = Convert.ToDateTime(value);
             }
             else
-                ctl.Value = Convert.ToDateTime("1900-1-1 " + Value);
+                ctl.Value = Convert.ToDateTime("1900-1-1 " + value);
         }
 
         public override Type EditType
@@ -85,13 +86,13 @@ namespace TimeSystem.Control
             {
                 return base.CellTemplate;
             }
-            // Rejects any template that is not DataGridViewDateTimeCell or one of its base types.
+            // Rejects any template that is not DataGridViewDateTimeCell or one of its subclasses.
             // Null is allowed through and passed on to the base class.
             set
             {
                 // Ensure that the cell used for the template is a DataGridViewDateTimeCell.
                 if (value != null &&
-                    !value.GetType().IsAssignableFrom(typeof(DataGridViewDateTimeCell)))
+                    !typeof(DataGridViewDateTimeCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException(MainForm.RM.GetString("725"));
                 }
