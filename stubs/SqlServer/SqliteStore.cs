@@ -93,8 +93,13 @@ namespace SqlServerStub
         /// <summary>The T-SQL of the schema and the DAL classes, as SQLite takes it.</summary>
         public static string Translate(string sql)
         {
-            // identity columns become rowid aliases, which SQLite numbers max+1 as GetMaxID expects
-            sql = Regex.Replace(sql, @"\bint\s+identity\s*\(\s*\d+\s*,\s*\d+\s*\)", "integer", RegexOptions.IgnoreCase);
+            // identity columns become autoincrement rowid aliases, which like SQL Server's never
+            // reuse the id of a deleted row; SCOPE_IDENTITY() reads back the id last inserted
+            sql = Regex.Replace(sql, @"\bint\s+identity\s*\(\s*\d+\s*,\s*\d+\s*\)\s*primary\s+key", "integer primary key autoincrement", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bscope_identity\s*\(\s*\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
+            // "insert into t(...) output inserted.c values/select ..." returns c as SQLite's "returning c"
+            sql = Regex.Replace(sql, @"\)\s*output\s+inserted\.(\w+)(.*)$", ")$2 returning $1", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            sql = Regex.Replace(sql, @"\s+with\s*\(\s*updlock\s*,\s*holdlock\s*\)", "", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\(\s*max\s*\)", "(-1)", RegexOptions.IgnoreCase);
             // "delete <table> where" without FROM
             sql = Regex.Replace(sql, @"^(\s*delete)\s+(?!from\b)", "$1 from ", RegexOptions.IgnoreCase);

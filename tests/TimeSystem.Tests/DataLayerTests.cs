@@ -10,7 +10,7 @@ namespace TimeSystem.Tests
     /// <summary>
     /// One table's DAL through DataAccess and the real SqlClient, against the SQL Server stand-in:
     /// two records added and read back (GetModel, GetList with a where clause), one updated,
-    /// Exists and GetMaxId checked, then deleted.
+    /// Exists and GetMaxId checked, then deleted; a record added after that reads back by its id.
     /// </summary>
     internal static class Crud
     {
@@ -42,6 +42,10 @@ namespace TimeSystem.Tests
             Assert.Null((object)dal.GetModel((dynamic)idFirst));
             dal.Delete((dynamic)idSecond);
             Assert.Equal(0, ((DataTable)dal.GetList("").Tables[0]).Rows.Count);
+
+            object idThird = dal.Add((dynamic)second);
+            Assert.Equal(Get(second, field), Get((object)dal.GetModel((dynamic)idThird), field));
+            dal.Delete((dynamic)idThird);
         }
 
         static object Get(object model, string field) => model.GetType().GetProperty(field).GetValue(model);
@@ -88,8 +92,23 @@ namespace TimeSystem.Tests
         }
 
         [Fact]
-        public void Registrations() => Crud.Check(DataAccess.Creater_device(),
-            new r_device { Num = "N1", CodeStr = "A" }, new r_device { Num = "N2", CodeStr = "B" }, "id", "CodeStr", "C", "Num='N2'");
+        public void Registrations()
+        {
+            var dal = DataAccess.Creater_device();
+            Crud.Check(dal, new r_device { Num = "N1", CodeStr = "A" }, new r_device { Num = "N2", CodeStr = "B" }, "id", "CodeStr", "C", "Num='N2'");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                int id = dal.Add(new r_device { Num = "N3", Rdate = Crud.When });
+                Assert.Equal(Crud.When, dal.GetModel(id).Rdate);
+                dal.Delete(id);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 
     public class AttendanceLogTests
@@ -193,6 +212,7 @@ namespace TimeSystem.Tests
         public void DayTempDeletesByEmployeeAndDates()
         {
             var dal = DataAccess.Createatt_day_temp();
+            Crud.Check(dal, new att_day { empno = "0001", present = 1 }, new att_day { empno = "0002", present = 0.5m }, "id", "present", 0.75m, "empno='0002'");
             dal.Add(new att_day { empid = 1, attdate = new DateTime(2026, 12, 1), checkin = Crud.When, checkout = Crud.When, updatetime = Crud.When });
             dal.Add(new att_day { empid = 1, attdate = new DateTime(2026, 12, 20), checkin = Crud.When, checkout = Crud.When, updatetime = Crud.When });
             dal.Add(new att_day { empid = 2, attdate = new DateTime(2026, 12, 2), checkin = Crud.When, checkout = Crud.When, updatetime = Crud.When });

@@ -70,7 +70,7 @@ namespace TimeSystem.SQLServerDAL
 			SqlParameter[] parameters = {
 					new SqlParameter("@empno", SqlDbType.VarChar)};
 			parameters[0].Value = (object)model.empno ?? "";
-			SqlServerHelper.ExecuteSql(strSql.ToString(),parameters);
+			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
             return model.id;
 		}
 		/// <summary>

@@ -61,9 +61,9 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into SLog(");
 			strSql.Append("id,deviceid,MachineNo,SEnrollNo,GEnrollNo,Manipulation,BackNo,LogTime");
-			strSql.Append(")");
+			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
-			strSql.Append(""+model.id+",");
+			strSql.Append("(select coalesce(max(id),0)+1 from SLog with (updlock, holdlock)),");
 			strSql.Append(""+model.deviceid+",");
 			strSql.Append(""+model.MachineNo+",");
 			strSql.Append(""+model.SEnrollNo+",");
@@ -72,7 +72,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.BackNo+",");
 			strSql.Append("'"+ model.LogTime +"'");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
 			return model.id;
 		}
 		#endregion

@@ -59,9 +59,9 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into Salary_TaxSet(");
 			strSql.Append("id,colCumnName,startPrice,taxBegin,taxEnd,cess,deductmoney");
-			strSql.Append(")");
+			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
-			strSql.Append(""+model.id+",");
+			strSql.Append("(select coalesce(max(id),0)+1 from Salary_TaxSet with (updlock, holdlock)),");
 			strSql.Append("'"+Quote(model.colCumnName)+"',");
 			strSql.Append(""+model.startPrice+",");
 			strSql.Append(""+model.taxBegin+",");
@@ -69,7 +69,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.cess+",");
 			strSql.Append(""+model.deductmoney+"");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
 
  			return model.id;
         }

@@ -59,9 +59,9 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into Salary_Type(");
 			strSql.Append("id,proID,proName,isShow,proType,colType,tableType,isSave");
-			strSql.Append(")");
+			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
-			strSql.Append(""+model.id+",");
+			strSql.Append("(select coalesce(max(id),0)+1 from Salary_Type with (updlock, holdlock)),");
 			strSql.Append(""+model.proID+",");
 			strSql.Append("'"+Quote(model.proName)+"',");
 			strSql.Append(""+model.isShow+",");
@@ -70,7 +70,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.tableType+",");
 			strSql.Append(""+model.isSave+"");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
 
  			return model.id;
         }

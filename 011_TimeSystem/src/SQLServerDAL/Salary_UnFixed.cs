@@ -61,9 +61,9 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into Salary_UnFixed(");
 			strSql.Append("id,empid,empno,YearMonth,UnfixProgram1,UnfixProgram2,UnfixProgram3,UnfixProgram4,UnfixProgram5,UnfixProgram6,UnfixProgram7,UnfixProgram8,UnfixProgram9,UnfixProgram10,UnfixProgram11,UnfixProgram12,UnfixProgram13,UnfixProgram14,UnfixProgram15,OperatorID,operatorEmpno,operatorName,operatorTime");
-			strSql.Append(")");
+			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
-			strSql.Append(""+model.id+",");
+			strSql.Append("(select coalesce(max(id),0)+1 from Salary_UnFixed with (updlock, holdlock)),");
 			strSql.Append(""+model.empid+",");
 			strSql.Append("'"+Esc(model.empno)+"',");
 			strSql.Append("'"+Esc(model.YearMonth)+"',");
@@ -87,7 +87,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+Esc(model.operatorName)+"',");
 			strSql.Append("'" + model.operatorTime + "'");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
 			return model.id;
 		}
 		#endregion

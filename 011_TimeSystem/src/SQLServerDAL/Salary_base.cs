@@ -59,9 +59,9 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into Salary_base(");
 			strSql.Append("id,empid,empno,fixProgram1,fixProgram2,fixProgram3,fixProgram4,fixProgram5,fixProgram6,fixProgram7,fixProgram8,fixProgram9,fixProgram10,fixProgram11,fixProgram12,fixProgram13,fixProgram14,fixProgram15,OperatorID,operatorEmpno,operatorName,operatorTime");
-			strSql.Append(")");
+			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
-			strSql.Append(""+model.id+",");
+			strSql.Append("(select coalesce(max(id),0)+1 from Salary_base with (updlock, holdlock)),");
 			strSql.Append(""+model.empid+",");
 			strSql.Append("'"+Quote(model.empno)+"',");
 			strSql.Append(""+model.fixProgram1+",");
@@ -84,7 +84,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+Quote(model.operatorName)+"',");
 			strSql.Append("'"+model.operatorTime+"'");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
 
  			return model.id;
         }

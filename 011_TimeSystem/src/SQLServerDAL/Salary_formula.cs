@@ -59,13 +59,13 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into Salary_formula(");
 			strSql.Append("id,salaryID,formulaStr");
-			strSql.Append(")");
+			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
-			strSql.Append(""+model.id+",");
+			strSql.Append("(select coalesce(max(id),0)+1 from Salary_formula with (updlock, holdlock)),");
 			strSql.Append(""+model.salaryID+",");
 			strSql.Append("'"+Quote(model.formulaStr)+"'");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
 
  			return model.id;
         }

@@ -59,9 +59,9 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into Salary_month(");
 			strSql.Append("id,Months,workday,restday,totalday,workTime,restTime,totalTime,remark,startdate,endate");
-			strSql.Append(")");
+			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
-			strSql.Append(""+model.id+",");
+			strSql.Append("(select coalesce(max(id),0)+1 from Salary_month with (updlock, holdlock)),");
 			strSql.Append("'"+Quote(model.Months)+"',");
 			strSql.Append(""+model.workday+",");
 			strSql.Append(""+model.restday+",");
@@ -70,10 +70,10 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.restTime+",");
 			strSql.Append(""+model.totalTime+",");
 			strSql.Append("'"+Quote(model.remark)+"',");
-			strSql.Append("'"+model.startdate+"',");
-			strSql.Append("'"+model.endate+"'");
+			strSql.Append("@startdate,");
+			strSql.Append("@endate");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString(), new SqlParameter("@startdate", model.startdate), new SqlParameter("@endate", model.endate)));
 
  			return model.id;
         }
@@ -92,10 +92,10 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("restTime="+model.restTime+",");
 			strSql.Append("totalTime="+model.totalTime+",");
 			strSql.Append("remark='"+Quote(model.remark)+"',");
-			strSql.Append("startdate='"+model.startdate+"',");
-			strSql.Append("endate='"+model.endate+"'");
+			strSql.Append("startdate=@startdate,");
+			strSql.Append("endate=@endate");
 			strSql.Append(" where id="+model.id+" ");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString(), new SqlParameter("@startdate", model.startdate), new SqlParameter("@endate", model.endate));
 		}
 
 		/// <summary>

@@ -28,7 +28,7 @@ namespace TimeSystem.SQLServerDAL
 		/// </summary>
 		public int GetMaxId()
 		{
-		return SqlServerHelper.GetMaxID("id", "att_day"); 
+		return SqlServerHelper.GetMaxID("id", "att_day_temp"); 
 		}
 
 		/// <summary>
@@ -37,7 +37,7 @@ namespace TimeSystem.SQLServerDAL
 		public bool Exists(int id)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(1) from att_day where id="+id+"");
+			strSql.Append("select count(1) from att_day_temp where id="+id+"");
 			object obj = SqlServerHelper.GetSingle(strSql.ToString());
 			int cmdresult;
 			if ((Object.Equals(obj, null)) || (Object.Equals(obj, System.DBNull.Value)))
@@ -88,7 +88,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.earlyout+" ");
 
 			strSql.Append(")");
-			SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
 			return model.id;
 		}
 		/// <summary>
@@ -97,7 +97,7 @@ namespace TimeSystem.SQLServerDAL
 		public void Update(TimeSystem.Model.att_day model)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("update att_day set ");
+			strSql.Append("update att_day_temp set ");
 			strSql.Append("empid="+model.empid+",");
 			strSql.Append("empno='"+SqlText(model.empno)+"',");
 			strSql.Append("empname='"+SqlText(model.empname)+"',");
@@ -140,7 +140,7 @@ namespace TimeSystem.SQLServerDAL
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("delete att_day ");
+			strSql.Append("delete att_day_temp ");
 			strSql.Append(" where id="+id+"" );
 			SqlServerHelper.ExecuteSql(strSql.ToString());
 		}
@@ -175,7 +175,7 @@ namespace TimeSystem.SQLServerDAL
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select * from att_day ");
+			strSql.Append("select * from att_day_temp ");
 			strSql.Append(" where id="+id+"");
 			TimeSystem.Model.att_day model = new TimeSystem.Model.att_day() ;
 			DataSet ds = SqlServerHelper.Query(strSql.ToString());
@@ -299,7 +299,7 @@ namespace TimeSystem.SQLServerDAL
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select * from att_day ");
+			strSql.Append("select * from att_day_temp ");
 			if(strWhere.Trim()!="")
 			{
 				strSql.Append(" where "+strWhere);

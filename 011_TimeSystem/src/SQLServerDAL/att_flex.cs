@@ -78,7 +78,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.workType+",");
 			strSql.Append(""+model.ignoreTime+"");
 			strSql.Append(")");
-			SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
 			return model.id;
 		}
 		/// <summary>

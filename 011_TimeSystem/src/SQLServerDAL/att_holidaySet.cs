@@ -66,7 +66,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[5].Value = model.dept;
 			parameters[6].Value = model.remark;
 
-			SqlServerHelper.ExecuteSql(strSql.ToString(),parameters);
+			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
             return model.id;
 		}
 		/// <summary>

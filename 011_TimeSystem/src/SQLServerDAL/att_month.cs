@@ -95,7 +95,7 @@ namespace TimeSystem.SQLServerDAL
             strSql.Append("'" + model.updatetime + "',");
             strSql.Append("'" + SqlText(model.remark) + "'");
             strSql.Append(")");
-            SqlServerHelper.ExecuteSql(strSql.ToString());
+            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
             return model.id;
         }
         /// <summary>

@@ -82,7 +82,7 @@ namespace TimeSystem.SQLServerDAL
             strSql.Append("'" + SqlText(model.operatorname) + "',");
             strSql.Append("'" + model.updatetime + "'");
             strSql.Append(")");
-            SqlServerHelper.ExecuteSql(strSql.ToString());
+            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
             return model.id;
         }
         /// <summary>

@@ -62,15 +62,15 @@ namespace TimeSystem.SQLServerDAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into att_overTimeType(");
             strSql.Append(" id,overTimeType,overTimeName,payType,remark");
-            strSql.Append(")");
+            strSql.Append(") output inserted.id");
             strSql.Append(" values (");
-            strSql.Append( model.id + ",");
+            strSql.Append("(select coalesce(max(id),0)+1 from att_overTimeType with (updlock, holdlock)),");
             strSql.Append("'" + SqlText(model.overTimeType) + "',");
             strSql.Append("'" + SqlText(model.overTimeName) + "',");
             strSql.Append(model.payType + ",");
             strSql.Append("'" + SqlText(model.remark) + "'");
             strSql.Append(")");
-            SqlServerHelper.ExecuteSql(strSql.ToString());
+            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString()));
             return model.id;
         }
         /// <summary>

@@ -70,17 +70,17 @@ namespace TimeSystem.SQLServerDAL
             strSql.Append("'" + SqlText(model.empname) + "',");
             strSql.Append("'" + SqlText(model.deptno) + "',");
             strSql.Append("'" + SqlText(model.deptname) + "',");
-            strSql.Append("'" + model.overtimedate + "',");
-            strSql.Append("'" + model.starttime + "',");
-            strSql.Append("'" + model.endtime + "',");
+            strSql.Append("@overtimedate,");
+            strSql.Append("@starttime,");
+            strSql.Append("@endtime,");
             strSql.Append(model.overtimetype + ",");
-            strSql.Append(model.overtime + ",");
+            strSql.Append("@overtime,");
             strSql.Append("'" + SqlText(model.remark) + "',");
             strSql.Append(model.operatorid + ",");
             strSql.Append("'" + SqlText(model.operatorname) + "',");
-            strSql.Append("'" + model.updatetime + "'");
+            strSql.Append("@updatetime");
             strSql.Append(")");
-            SqlServerHelper.ExecuteSql(strSql.ToString());
+            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()", new SqlParameter("@overtimedate", model.overtimedate), new SqlParameter("@starttime", model.starttime), new SqlParameter("@endtime", model.endtime), new SqlParameter("@overtime", model.overtime), new SqlParameter("@updatetime", model.updatetime)));
             return model.id;
         }
         /// <summary>
@@ -96,17 +96,17 @@ namespace TimeSystem.SQLServerDAL
             strSql.Append("empname='" + SqlText(model.empname) + "',");
             strSql.Append("deptno='" + SqlText(model.deptno) + "',");
             strSql.Append("deptname='" + SqlText(model.deptname) + "',");
-            strSql.Append("overtimedate='" + model.overtimedate + "',");
-            strSql.Append("starttime='" + model.starttime + "',");
-            strSql.Append("endtime='" + model.endtime + "',");
+            strSql.Append("overtimedate=@overtimedate,");
+            strSql.Append("starttime=@starttime,");
+            strSql.Append("endtime=@endtime,");
             strSql.Append("overtimetype=" + model.overtimetype + ",");
-            strSql.Append("overtime=" + model.overtime + ",");
+            strSql.Append("overtime=@overtime,");
             strSql.Append("remark='" + SqlText(model.remark) + "',");
             strSql.Append("operatorid=" + model.operatorid + ",");
             strSql.Append("operatorname='" + SqlText(model.operatorname) + "',");
-            strSql.Append("updatetime='" + model.updatetime + "'");
+            strSql.Append("updatetime=@updatetime");
             strSql.Append(" where id=" + model.id + "");
-            SqlServerHelper.ExecuteSql(strSql.ToString());
+            SqlServerHelper.ExecuteSql(strSql.ToString(), new SqlParameter("@overtimedate", model.overtimedate), new SqlParameter("@starttime", model.starttime), new SqlParameter("@endtime", model.endtime), new SqlParameter("@overtime", model.overtime), new SqlParameter("@updatetime", model.updatetime));
         }
 
         /// <summary>

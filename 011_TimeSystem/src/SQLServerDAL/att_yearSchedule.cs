@@ -69,7 +69,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" values (");
 			strSql.Append("'"+(model.Name ?? "").Replace("'", "''")+"'");
 			strSql.Append(")");
-			SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.ID = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
 			return model.ID;
 		}
 		/// <summary>

@@ -76,7 +76,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.group4+",");
 			strSql.Append(""+model.group5+"");
 			strSql.Append(")");
-			SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
 			return model.id;
 		}
 		/// <summary>

@@ -63,7 +63,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.groupID+",");
 			strSql.Append(""+model.periodID+"");
 			strSql.Append(")");
-			SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
             return model.id;
 		}
 		/// <summary>

@@ -68,7 +68,7 @@ namespace TimeSystem.SQLServerDAL
             parameters[6].Value = model.FpData;
             parameters[7].Value = model.EnrollName;
 
-            SqlServerHelper.ExecuteSql(strSql.ToString(), parameters);
+            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()", parameters));
             return model.id;
         }
 		/// <summary>

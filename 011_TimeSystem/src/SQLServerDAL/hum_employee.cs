@@ -72,7 +72,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[2].Value = model.EmpSex;
 			parameters[3].Value = model.DeptNo;
 			parameters[4].Value = model.DeptName;
-			parameters[5].Value = model.EmpPhoto;
+			parameters[5].Value = (object)model.EmpPhoto ?? DBNull.Value;
 			parameters[6].Value = model.l1;
 			parameters[7].Value = model.l2;
 			parameters[8].Value = model.l3;
@@ -84,7 +84,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[14].Value = model.l9;
 			parameters[15].Value = model.l10;
 
-			SqlServerHelper.ExecuteSql(strSql.ToString(),parameters);
+			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
 			return model.id;
 		}
 		/// <summary>
@@ -134,7 +134,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[2].Value = model.EmpSex;
 			parameters[3].Value = model.DeptNo;
 			parameters[4].Value = model.DeptName;
-			parameters[5].Value = model.EmpPhoto;
+			parameters[5].Value = (object)model.EmpPhoto ?? DBNull.Value;
 			parameters[6].Value = model.l1;
 			parameters[7].Value = model.l2;
 			parameters[8].Value = model.l3;

@@ -59,7 +59,8 @@ namespace TimeSystem.SQLServerDAL
 		/// </summary>
 		public int Add(TimeSystem.Model.r_device model)
 		{
-			System.Diagnostics.Debug.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(Console.Out));
+			if (System.Diagnostics.Debug.Listeners["r_device"] == null)
+				System.Diagnostics.Debug.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(Console.Out, "r_device"));
 			System.Diagnostics.Debug.AutoFlush = true;
 			System.Diagnostics.Debug.Indent();
 			System.Diagnostics.Debug.WriteLine("Exiting Maineeeeeeee");
@@ -75,12 +76,12 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+"'"+EscapeSql(model.SI)+"',");
 			strSql.Append(""+"'"+EscapeSql(model.HI)+"',");
 			strSql.Append(""+"'"+EscapeSql(model.CodeStr)+"',");
-			strSql.Append("'"+model.Rdate+"'");
+			strSql.Append("@Rdate");
 			strSql.Append(")");
 
 			System.Diagnostics.Debug.WriteLine(strSql.ToString());
 
-			DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(DBUtility.SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()", new SqlParameter("@Rdate", model.Rdate)));
 
 			System.Diagnostics.Debug.Unindent();
 
@@ -99,9 +100,9 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("SI='"+EscapeSql(model.SI)+"',");
 			strSql.Append("HI='"+EscapeSql(model.HI)+"',");
 			strSql.Append("CodeStr='"+EscapeSql(model.CodeStr)+"',");
-			strSql.Append("Rdate='"+model.Rdate+"'");
+			strSql.Append("Rdate=@Rdate");
 			strSql.Append(" where id="+model.id+" ");
-			DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString(), new SqlParameter("@Rdate", model.Rdate));
 		}
 
 		/// <summary>

@@ -58,9 +58,9 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into salary(");
 			strSql.Append("id,empid,empname,empno,deptno,deptname,attmonth,startdate,enddate,shouldpresent,present,absent,absentnum,worktime,latein,lateinnum,earlyout,earlyoutnum,generalovertime,restovertime,holidayovertime,generaltime,resttime,holidaytime,havepayleave,nopayleave,actualtime,l1,l2,l3,l4,l5,l6,l7,l8,l9,l10,l11,l12,l13,l14,l15,l16,gl1,gl2,gl3,gl4,gl5,gl6,gl7,gl8,gl9,gl10,gl11,gl12,gl13,gl14,gl15,ul1,ul2,ul3,ul4,ul5,ul6,ul7,ul8,ul9,ul10,ul11,ul12,ul13,ul14,ul15,sl1,sl2,sl3,sl4,sl5,sl6,sl7,sl8,sl9,sl10,sl11,sl12,sl13,sl14,sl15,operatorid,operatorname,updatetime,remark");
-			strSql.Append(")");
+			strSql.Append(") output inserted.ID");
 			strSql.Append(" values (");
-			strSql.Append(model.ID+",");
+			strSql.Append("(select coalesce(max(ID),0)+1 from salary with (updlock, holdlock)),");
 			strSql.Append(model.empid+",");
 			strSql.Append("'"+Quote(model.empname)+"',");
 			strSql.Append("'"+Quote(model.empno)+"',");
@@ -153,7 +153,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+model.updatetime+"',");
 			strSql.Append("'"+Quote(model.remark)+"'");
 			strSql.Append(")");
-		SqlServerHelper.ExecuteSql(strSql.ToString());
+		model.ID = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString()));
          return model.ID;
 	}
 	/// <summary>

@@ -67,7 +67,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+Esc(model.password)+"',");
 			strSql.Append("'"+Esc(model.authority)+"'");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
+			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
 			return model.id;
 		}
 		#endregion

@@ -86,8 +86,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+Esc(model.gly_no)+"',");
 			strSql.Append("'"+ model.dev_update +"'");
 			strSql.Append(")");
-			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
-			model.dev_serial = GetMaxId()-1;
+			model.dev_serial = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
 			return model.dev_serial;
 		}
 		#endregion
