@@ -13,7 +13,7 @@ namespace TimeSystem.DALFactory
 		/// <param name="CacheKey">Entity Cache Key</param>
 		public static object CreateObject(string path, string CacheKey)
 		{
-			// Stays null if the load fails or if CreateInstance finds no type with that name.
+			// Stays null if CreateInstance finds no type with that name.
 			object objType=null;
 			try
 			{
@@ -21,9 +21,11 @@ namespace TimeSystem.DALFactory
 				// include the namespace, for example "TimeSystem.SQLServerDAL.ts_device".
 				objType=Assembly.Load(path).CreateInstance(CacheKey);
 			}
-			catch{}
-			// Any exception from loading the assembly or constructing the type is swallowed, so
-			// callers get null instead of an error and must check for it.
+			catch (System.Exception ex)
+			{
+				// A failure to load the assembly or construct the type reaches the caller with its cause.
+				throw new System.Exception(CacheKey + " can not be created from " + path + ".", ex);
+			}
 			return objType;
 		}
 		#region 抽象类工程
@@ -103,8 +105,7 @@ namespace TimeSystem.DALFactory
 		public static TimeSystem.IDAL.Its_device Createts_device()   
         {   
             string ClassNamespace=path+".ts_device";   
-			// Goes through CreateObject, so a load or construction failure yields null rather than
-			// an exception, unlike the factories that call Assembly.Load directly.
+			// Goes through CreateObject, so a load or construction failure is raised with its cause.
 			object objType=CreateObject(path,ClassNamespace);
             return (TimeSystem.IDAL.Its_device)objType;          
         }
@@ -180,7 +181,7 @@ namespace TimeSystem.DALFactory
 		public static TimeSystem.IDAL.Ihum_employee Createhum_employee()   
         {   
             string ClassNamespace=path+".hum_employee";   
-           	// Returns null on failure, so callers must handle a missing employee DAL.
+           	// A load or construction failure is raised with its cause.
            	object objType=CreateObject(path,ClassNamespace);
             return (TimeSystem.IDAL.Ihum_employee)objType;          
         }
@@ -286,7 +287,7 @@ namespace TimeSystem.DALFactory
 		public static TimeSystem.IDAL.Igroup_period Creategroup_period()
 		{
 			string ClassNamespace=path+".group_period";   
-			// Returns null on failure, while the related door_period factory throws.
+			// A load or construction failure is raised with its cause, as door_period's factory does.
 			object objType=CreateObject(path,ClassNamespace);
 			return (TimeSystem.IDAL.Igroup_period)objType; 
 		}
