@@ -116,7 +116,7 @@ namespace TimeSystem.OleDBDAL
             parameters[14].Value = model.repairreason;
 			parameters[15].Value = model.repairdate;
 
-            OleDBHelper.ExecuteSql(strSql.ToString(),parameters);
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

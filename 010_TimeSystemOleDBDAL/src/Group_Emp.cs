@@ -71,7 +71,7 @@ namespace TimeSystem.OleDBDAL
 					new OleDbParameter("@empno", OleDbType.VarChar)};
             parameters[0].Value = model.empno ?? "";
 
-            OleDBHelper.ExecuteSql(strSql.ToString(), parameters);
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString(), parameters);
             return model.id;
 		}
 		/// <summary>

@@ -20,7 +20,7 @@ namespace TimeSystem.OleDBDAL
         /// </summary>
         public int GetMaxId()
         {
-            return OleDBHelper.GetMaxID("id", "att_day");
+            return OleDBHelper.GetMaxID("id", "att_day_temp");
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace TimeSystem.OleDBDAL
         public bool Exists(int id)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(1) from att_day where id=" + id + "");
+            strSql.Append("select count(1) from att_day_temp where id=" + id + "");
             object obj = OleDBHelper.GetSingle(strSql.ToString());
             int cmdresult;
             if ((Object.Equals(obj, null)) || (Object.Equals(obj, System.DBNull.Value)))
@@ -79,7 +79,7 @@ namespace TimeSystem.OleDBDAL
             strSql.Append("" + model.earlyoutnum + ",");
             strSql.Append("" + model.earlyout + " ");
             strSql.Append(")");
-            OleDBHelper.ExecuteSql(strSql.ToString());
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString());
             return model.id;
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace TimeSystem.OleDBDAL
         public void Update(TimeSystem.Model.att_day model)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("update att_day set ");
+            strSql.Append("update att_day_temp set ");
             strSql.Append("empid=" + model.empid + ",");
             strSql.Append("empno='" + SqlText(model.empno) + "',");
             strSql.Append("empname='" + SqlText(model.empname) + "',");
@@ -130,7 +130,7 @@ namespace TimeSystem.OleDBDAL
         public void Delete(int id)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("delete  from att_day ");
+            strSql.Append("delete  from att_day_temp ");
             strSql.Append(" where id=" + id + "");
             OleDBHelper.ExecuteSql(strSql.ToString());
         }
@@ -157,7 +157,7 @@ namespace TimeSystem.OleDBDAL
         public TimeSystem.Model.att_day GetModel(int id)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select * from att_day ");
+            strSql.Append("select * from att_day_temp ");
             strSql.Append(" where id=" + id + "");
             TimeSystem.Model.att_day model = new TimeSystem.Model.att_day();
             DataSet ds = OleDBHelper.Query(strSql.ToString());
@@ -281,7 +281,7 @@ namespace TimeSystem.OleDBDAL
         public DataSet GetList(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select * from att_day ");
+            strSql.Append("select * from att_day_temp ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere);

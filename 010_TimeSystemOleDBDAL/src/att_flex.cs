@@ -84,7 +84,7 @@ namespace TimeSystem.OleDBDAL
             parameters[6].Value = model.minTime;
             parameters[7].Value = model.workType;
             parameters[8].Value = model.ignoreTime;
-            OleDBHelper.ExecuteSql(strSql.ToString(), parameters);
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString(), parameters);
             return model.id;
         }
         /// <summary>

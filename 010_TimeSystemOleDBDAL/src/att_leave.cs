@@ -97,7 +97,7 @@ namespace TimeSystem.OleDBDAL
 			parameters[11].Value = model.operatorid;
 			parameters[12].Value = model.operatorName ?? "";
 			parameters[13].Value = model.updatetime;
-			OleDBHelper.ExecuteSql(strSql.ToString(),parameters);
+			model.id = OleDBHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

@@ -136,7 +136,7 @@ namespace TimeSystem.OleDBDAL
 			parameters[24].Value = model.operatorid;
 			parameters[25].Value = model.operatorname ?? "";
 			parameters[26].Value = model.updatetime;
-			OleDBHelper.ExecuteSql(strSql.ToString(),parameters);
+			model.id = OleDBHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

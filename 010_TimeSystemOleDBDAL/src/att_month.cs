@@ -94,7 +94,7 @@ namespace TimeSystem.OleDBDAL
 			strSql.Append("'"+model.updatetime+"',");
 			strSql.Append("'"+SqlText(model.remark)+"'");
 			strSql.Append(")");
-            OleDBHelper.ExecuteSql(strSql.ToString());
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

@@ -81,7 +81,7 @@ namespace TimeSystem.OleDBDAL
 			strSql.Append("'"+SqlText(model.operatorname)+"',");
 			strSql.Append("'"+model.updatetime+"'");
 			strSql.Append(")");
-            OleDBHelper.ExecuteSql(strSql.ToString());
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

@@ -86,7 +86,7 @@ namespace TimeSystem.OleDBDAL
             strSql.Append("" + model.isOverTimePeriod);
 			strSql.Append(")");
 			               
-             OleDBHelper.ExecuteSql(strSql.ToString());
+             model.id = OleDBHelper.ExecuteInsert(strSql.ToString());
              return model.id;
 		}
 		/// <summary>

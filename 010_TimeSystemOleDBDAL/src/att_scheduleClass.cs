@@ -24,7 +24,7 @@ namespace TimeSystem.OleDBDAL
 		public bool Exists(int scheduleID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(1) from att_scheduleClass where ID=" + scheduleID);
+			strSql.Append("select count(1) from att_scheduleClass where scheduleID=" + scheduleID);
 			object obj = OleDBHelper.GetSingle(strSql.ToString());
 			int cmdresult;
 			if (Object.Equals(obj, null) || Object.Equals(obj, System.DBNull.Value))

@@ -58,7 +58,7 @@ namespace TimeSystem.OleDBDAL
             strSql.Append("'" + (model.Name ?? "").Replace("'", "''") + "'");
             strSql.Append(")");
 
-            OleDBHelper.ExecuteSql(strSql.ToString());
+            model.ID = OleDBHelper.ExecuteInsert(strSql.ToString());
             return model.ID;
         }
         /// <summary>

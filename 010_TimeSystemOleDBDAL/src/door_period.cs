@@ -82,7 +82,7 @@ namespace TimeSystem.OleDBDAL
             strSql.Append("'" + model.w7e + "'");
             strSql.Append(")");
 
-            OleDBHelper.ExecuteSql(strSql.ToString());
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

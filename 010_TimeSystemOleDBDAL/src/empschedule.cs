@@ -64,7 +64,7 @@ namespace TimeSystem.OleDBDAL
 			strSql.Append(model.userid+",");
 			strSql.Append(model.yearscheduleid);
 			strSql.Append(")");
-			OleDBHelper.ExecuteSql(strSql.ToString());
+			model.id = OleDBHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

@@ -58,7 +58,7 @@ namespace TimeSystem.OleDBDAL
 			strSql.Append(""+model.groupID+",");
 			strSql.Append(""+model.periodID+"");
 			strSql.Append(")");
-            OleDBHelper.ExecuteSql(strSql.ToString());
+            model.id = OleDBHelper.ExecuteInsert(strSql.ToString());
             return model.id;
 		}
 		/// <summary>

@@ -42,8 +42,8 @@ namespace TimeSystem.OleDBDAL
 		/// </summary>
 		public int Add(TimeSystem.Model.hum_Enroll model)
 		{
-            // The value returned to the caller is whatever GetMaxId yields before the insert. The
-            // insert below never writes the ID column, so the stored ID comes from the database.
+            // The insert below never writes the ID column, so the stored ID comes from the database
+            // and is read back after the insert.
             model.id = GetMaxId();
 
             // A null Password would leave the parameter with no value, so it is stored as an empty
@@ -68,9 +68,9 @@ namespace TimeSystem.OleDBDAL
 
 
 
-			// The helper's return value (rows affected) is ignored, so a failed insert only
-			// surfaces if the helper throws.
-			DBUtility.OleDBHelper.ExecuteSql(strSql.ToString(),parameters);
+			// The helper returns the auto-number the insert was given; a failed insert surfaces as
+			// the helper's exception.
+			model.id = DBUtility.OleDBHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

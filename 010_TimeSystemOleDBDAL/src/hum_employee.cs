@@ -87,7 +87,7 @@ namespace TimeSystem.OleDBDAL
 			parameters[14].Value = model.l9;
 			parameters[15].Value = model.l10;
 
-			OleDBHelper.ExecuteSql(strSql.ToString(),parameters);
+			model.id = OleDBHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

@@ -54,14 +54,15 @@ namespace TimeSystem.OleDBDAL
 		/// </summary>
 		public int Add(TimeSystem.Model.r_device model)
 		{
-            // These Debug calls take effect only in builds where the DEBUG symbol is defined. Each
-            // call to Add registers another listener.
-            System.Diagnostics.Debug.Listeners.Add(
-    new System.Diagnostics.TextWriterTraceListener(Console.Out));
+            // These Debug calls take effect only in builds where the DEBUG symbol is defined. The
+            // listener is registered once, by name.
+            if (System.Diagnostics.Debug.Listeners["r_device"] == null)
+                System.Diagnostics.Debug.Listeners.Add(
+    new System.Diagnostics.TextWriterTraceListener(Console.Out, "r_device"));
             System.Diagnostics.Debug.AutoFlush = true;
             System.Diagnostics.Debug.Indent();
             System.Diagnostics.Debug.WriteLine("Exiting Maineeeeeeee");
-            // The returned id is read before the insert. The INSERT does not write the id column.
+            // The INSERT does not write the id column; the id it was given is read back after it.
             model.id = GetMaxId();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into r_device(");
@@ -81,8 +82,8 @@ namespace TimeSystem.OleDBDAL
                     new OleDbParameter("@Rdate", OleDbType.Date)};
             parameters[5].Value = model.Rdate;
             System.Diagnostics.Debug.WriteLine(strSql.ToString());
-            DBUtility.OleDBHelper.ExecuteSql(strSql.ToString(), parameters);
-            // This balances the Indent call above. If ExecuteSql throws, the unindent is skipped.
+            model.id = DBUtility.OleDBHelper.ExecuteInsert(strSql.ToString(), parameters);
+            // This balances the Indent call above. If ExecuteInsert throws, the unindent is skipped.
             System.Diagnostics.Debug.Unindent();
             return model.id;
 		}

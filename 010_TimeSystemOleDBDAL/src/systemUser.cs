@@ -65,7 +65,7 @@ namespace TimeSystem.OleDBDAL
             strSql.Append("'" + SqlText(model.password) + "',");
             strSql.Append("'" + SqlText(model.authority) + "'");
 			strSql.Append(")");
-			TimeSystem.DBUtility.OleDBHelper.ExecuteSql(strSql.ToString());
+			model.id = TimeSystem.DBUtility.OleDBHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

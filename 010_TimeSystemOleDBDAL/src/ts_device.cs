@@ -30,7 +30,7 @@ namespace TimeSystem.OleDBDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) from ts_device");
-            strSql.Append(" where ID=" + dev_serial + " ");
+            strSql.Append(" where dev_serial=" + dev_serial + " ");
             object obj = TimeSystem.DBUtility.OleDBHelper.GetSingle(strSql.ToString());
             int cmdresult;
             if (Object.Equals(obj, null) || Object.Equals(obj, System.DBNull.Value))
@@ -85,7 +85,7 @@ namespace TimeSystem.OleDBDAL
             strSql.Append("'" + SqlText(model.gly_no) + "',");
             strSql.Append("'" + model.dev_update + "'");
             strSql.Append(")");
-            TimeSystem.DBUtility.OleDBHelper.ExecuteSql(strSql.ToString());
+            model.dev_serial = TimeSystem.DBUtility.OleDBHelper.ExecuteInsert(strSql.ToString());
             return model.dev_serial;
         }
         /// <summary>

@@ -45,6 +45,21 @@ namespace TimeSystem.DBUtility
 		}
 
 		/// <summary>
+		/// 执行insert语句，返回新记录的自动编号: select @@IDENTITY on the insert's own connection
+		/// </summary>
+		public static int ExecuteInsert(string SQLString, params OleDbParameter[] cmdParms)
+		{
+			using (OleDbConnection connection = new OleDbConnection(connectionString))
+			using (OleDbCommand cmd = PrepareCommand(connection, SQLString, cmdParms))
+			{
+				cmd.ExecuteNonQuery();
+				cmd.Parameters.Clear();
+				cmd.CommandText = "select @@IDENTITY";
+				return Convert.ToInt32(cmd.ExecuteScalar());
+			}
+		}
+
+		/// <summary>
 		/// 执行一条计算查询结果语句，返回查询结果（object），DBNull 为 null
 		/// </summary>
 		public static object GetSingle(string SQLString, params OleDbParameter[] cmdParms)

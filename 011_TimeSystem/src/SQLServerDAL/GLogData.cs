@@ -105,7 +105,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[8].Value = model.VerifyMode;
 			parameters[9].Value = model.InoutMode;
 			parameters[10].Value = model.LogTime;
-			parameters[11].Value = (object)model.photo ?? DBNull.Value;
+			parameters[11].Value = model.photo;
             parameters[12].Value = model.repairid;
 			parameters[13].Value = model.repairoperator;
             parameters[14].Value = model.repairreason;
@@ -175,7 +175,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[8].Value = model.VerifyMode;
 			parameters[9].Value = model.InoutMode;
 			parameters[10].Value = model.LogTime;
-			parameters[11].Value = (object)model.photo ?? DBNull.Value;
+			parameters[11].Value = model.photo;
 			parameters[12].Value = model.repairid;
 			parameters[13].Value = model.repairoperator;
 			parameters[14].Value = model.repairreason;

@@ -72,7 +72,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[2].Value = model.EmpSex;
 			parameters[3].Value = model.DeptNo;
 			parameters[4].Value = model.DeptName;
-			parameters[5].Value = (object)model.EmpPhoto ?? DBNull.Value;
+			parameters[5].Value = model.EmpPhoto;
 			parameters[6].Value = model.l1;
 			parameters[7].Value = model.l2;
 			parameters[8].Value = model.l3;
@@ -134,7 +134,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[2].Value = model.EmpSex;
 			parameters[3].Value = model.DeptNo;
 			parameters[4].Value = model.DeptName;
-			parameters[5].Value = (object)model.EmpPhoto ?? DBNull.Value;
+			parameters[5].Value = model.EmpPhoto;
 			parameters[6].Value = model.l1;
 			parameters[7].Value = model.l2;
 			parameters[8].Value = model.l3;
