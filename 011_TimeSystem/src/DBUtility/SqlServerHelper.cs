@@ -45,6 +45,14 @@ namespace TimeSystem.DBUtility
 		}
 
 		/// <summary>
+		/// 执行insert语句，返回新记录的标识值: SCOPE_IDENTITY() in the insert's own batch
+		/// </summary>
+		public static int ExecuteInsert(string SQLString, params SqlParameter[] cmdParms)
+		{
+			return Convert.ToInt32(GetSingle(SQLString + ";select SCOPE_IDENTITY()", cmdParms));
+		}
+
+		/// <summary>
 		/// 执行一条计算查询结果语句，返回查询结果（object），DBNull 为 null
 		/// </summary>
 		public static object GetSingle(string SQLString, params SqlParameter[] cmdParms)

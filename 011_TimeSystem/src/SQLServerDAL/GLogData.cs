@@ -111,7 +111,7 @@ namespace TimeSystem.SQLServerDAL
             parameters[14].Value = model.repairreason;
 			parameters[15].Value = model.repairdate;
 
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

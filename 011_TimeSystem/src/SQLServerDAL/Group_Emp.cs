@@ -70,7 +70,7 @@ namespace TimeSystem.SQLServerDAL
 			SqlParameter[] parameters = {
 					new SqlParameter("@empno", SqlDbType.VarChar)};
 			parameters[0].Value = (object)model.empno ?? "";
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

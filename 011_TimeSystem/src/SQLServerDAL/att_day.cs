@@ -99,7 +99,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+SqlText(model.operatorname)+"',");
 			strSql.Append("'"+model.updatetime+"'");
 			strSql.Append(")");
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

@@ -66,7 +66,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[5].Value = model.dept;
 			parameters[6].Value = model.remark;
 
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

@@ -78,7 +78,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[0].Value = model.leaveType ?? "";
 			parameters[1].Value = model.leaveName ?? "";
 			parameters[2].Value = model.remark ?? "";
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

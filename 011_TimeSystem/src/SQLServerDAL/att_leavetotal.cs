@@ -106,7 +106,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[4].Value = model.leavemonth ?? "";
 			parameters[5].Value = model.remark ?? "";
 			parameters[6].Value = model.operatorname ?? "";
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
 		/// <summary>

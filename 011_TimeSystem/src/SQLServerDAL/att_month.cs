@@ -95,7 +95,7 @@ namespace TimeSystem.SQLServerDAL
             strSql.Append("'" + model.updatetime + "',");
             strSql.Append("'" + SqlText(model.remark) + "'");
             strSql.Append(")");
-            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+            model.id = SqlServerHelper.ExecuteInsert(strSql.ToString());
             return model.id;
         }
         /// <summary>

@@ -80,7 +80,7 @@ namespace TimeSystem.SQLServerDAL
             strSql.Append("'" + SqlText(model.operatorname) + "',");
             strSql.Append("@updatetime");
             strSql.Append(")");
-            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()", new SqlParameter("@overtimedate", model.overtimedate), new SqlParameter("@starttime", model.starttime), new SqlParameter("@endtime", model.endtime), new SqlParameter("@overtime", model.overtime), new SqlParameter("@updatetime", model.updatetime)));
+            model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(), new SqlParameter("@overtimedate", model.overtimedate), new SqlParameter("@starttime", model.starttime), new SqlParameter("@endtime", model.endtime), new SqlParameter("@overtime", model.overtime), new SqlParameter("@updatetime", model.updatetime));
             return model.id;
         }
         /// <summary>

@@ -94,7 +94,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.fixOutIsSpan+",");
 			strSql.Append(""+model.isOverTimePeriod+"");
 			strSql.Append(")");
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

@@ -69,7 +69,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" values (");
 			strSql.Append("'"+(model.Name ?? "").Replace("'", "''")+"'");
 			strSql.Append(")");
-			model.ID = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.ID = SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.ID;
 		}
 		/// <summary>

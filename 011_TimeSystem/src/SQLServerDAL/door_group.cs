@@ -73,7 +73,7 @@ namespace TimeSystem.SQLServerDAL
             strSql.Append("'" + (model.GroupName ?? "").Replace("'", "''") + "',");
             strSql.Append("'" + (model.GroupDes ?? "").Replace("'", "''") + "'");
 			strSql.Append(")");
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

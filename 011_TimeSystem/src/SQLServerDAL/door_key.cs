@@ -76,7 +76,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.group4+",");
 			strSql.Append(""+model.group5+"");
 			strSql.Append(")");
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		/// <summary>

@@ -77,7 +77,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'" + model.w7s + "',");
 			strSql.Append("'" + model.w7e + "'");
 			strSql.Append(")");
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString());
             return model.id;
 		}
 		/// <summary>

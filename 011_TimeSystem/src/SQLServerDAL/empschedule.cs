@@ -63,7 +63,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.userid+",");
 			strSql.Append(""+model.yearscheduleid+"");
 			strSql.Append(")");
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString());
             return model.id;
 		}
 		/// <summary>

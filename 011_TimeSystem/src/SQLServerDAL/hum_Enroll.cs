@@ -68,7 +68,7 @@ namespace TimeSystem.SQLServerDAL
             parameters[6].Value = model.FpData;
             parameters[7].Value = model.EnrollName;
 
-            model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()", parameters));
+            model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(), parameters);
             return model.id;
         }
 		/// <summary>

@@ -84,7 +84,7 @@ namespace TimeSystem.SQLServerDAL
 			parameters[14].Value = model.l9;
 			parameters[15].Value = model.l10;
 
-			model.id = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()",parameters));
+			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(),parameters);
 			return model.id;
 		}
 		/// <summary>

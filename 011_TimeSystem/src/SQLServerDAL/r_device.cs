@@ -81,7 +81,7 @@ namespace TimeSystem.SQLServerDAL
 
 			System.Diagnostics.Debug.WriteLine(strSql.ToString());
 
-			model.id = Convert.ToInt32(DBUtility.SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()", new SqlParameter("@Rdate", model.Rdate)));
+			model.id = DBUtility.SqlServerHelper.ExecuteInsert(strSql.ToString(), new SqlParameter("@Rdate", model.Rdate));
 
 			System.Diagnostics.Debug.Unindent();
 

@@ -67,7 +67,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+Esc(model.password)+"',");
 			strSql.Append("'"+Esc(model.authority)+"'");
 			strSql.Append(")");
-			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.id = TimeSystem.DBUtility.SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
 		}
 		#endregion

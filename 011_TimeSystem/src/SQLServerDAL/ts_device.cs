@@ -86,7 +86,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("'"+Esc(model.gly_no)+"',");
 			strSql.Append("'"+ model.dev_update +"'");
 			strSql.Append(")");
-			model.dev_serial = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString() + ";select SCOPE_IDENTITY()"));
+			model.dev_serial = TimeSystem.DBUtility.SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.dev_serial;
 		}
 		#endregion
