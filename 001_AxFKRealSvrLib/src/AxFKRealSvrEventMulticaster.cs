@@ -20,7 +20,7 @@ namespace AxFKRealSvrLib
             AxFKRealSvrLib._DFKRealSvrEvents_OnReceiveGLogDataEvent e = new AxFKRealSvrLib._DFKRealSvrEvents_OnReceiveGLogDataEvent(astrDeviceIP, anDevicePort, vnDeviceID, anSEnrollNumber, anVerifyMode, anInOutMode, anLogDate, astrSerialNo);
             // The parent control is passed as sender, so form handlers see the control, not this
             // sink.
-            this.parent.RaiseOnOnReceiveGLogData(this.parent, e);
+            this.parent.RaiseOnReceiveGLogData(this.parent, e);
         }
     }
 }

@@ -32,21 +32,19 @@ this.onReceiveGLogData -= value;
         /// comes straight from the control and is not checked here.
         /// </summary>
         public virtual int OpenNetwork(int anHostPort) {
-            if ((object)(this.ocx) == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenNetwork", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.OpenNetwork(anHostPort);
-            return retVal;
+            return this.ocx.OpenNetwork(anHostPort);
         }
         /// <summary>
         /// Pass the same port given to OpenNetwork; the same state rule applies.
         /// </summary>
         public virtual int CloseNetwork(int anHostPort) {
-            if ((object)(this.ocx) == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CloseNetwork", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.CloseNetwork(anHostPort);
-            return retVal;
+            return this.ocx.CloseNetwork(anHostPort);
         }
         /// <summary>
         /// A failure to connect the event sink is swallowed, so the control still loads but
@@ -87,7 +85,7 @@ this.onReceiveGLogData -= value;
         /// Reads the field once for the null check and again for the call, so a handler removed in
         /// between on another thread can still leave it null.
         /// </summary>
-        internal void RaiseOnOnReceiveGLogData(object sender, _DFKRealSvrEvents_OnReceiveGLogDataEvent e) {
+        internal void RaiseOnReceiveGLogData(object sender, _DFKRealSvrEvents_OnReceiveGLogDataEvent e) {
             if ((this.onReceiveGLogData != null)) {
                 this.onReceiveGLogData(sender, e);
             }
