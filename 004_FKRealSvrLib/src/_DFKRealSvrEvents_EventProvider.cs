@@ -84,7 +84,7 @@ namespace FKRealSvrLib
 			Guid tempGuid = new Guid(new byte[] { 0xcb, 0x18, 0x9c, 0xf6, 0xaa, 0x29, 0xb4, 0x48, 0x8a, 0xf2, 0x51, 0xfb, 0xe5, 0x69, 0x87, 0xcc });
 			m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
 
-			m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 	}
