@@ -405,7 +405,7 @@ namespace UserDefFormula
         /// 自用的薪资个税算法，可根据需求进行改动。
         /// 返回应缴税额
         /// </summary>
-        public double GetTax(double valueTemp)
+        public double GetTax(double income)
         {
             double tax = 0;
 
@@ -419,7 +419,7 @@ namespace UserDefFormula
             {
                 // Income at or below the first bracket's start owes nothing, so return 0 before
                 // any band is walked.
-                if (Double.Parse(ds.Tables[0].Rows[0]["taxBegin"].ToString()) >= valueTemp)
+                if (Double.Parse(ds.Tables[0].Rows[0]["taxBegin"].ToString()) >= income)
                 {
                     return tax;
                 }
@@ -429,14 +429,14 @@ namespace UserDefFormula
                 taxBegin = Double.Parse(ds.Tables[0].Rows[0]["taxBegin"].ToString());
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    bool flag = false;
+                    bool lastBand = false;
                     // Once income falls inside this band, tax only up to the income itself and
                     // stop after this row. Example: bands 0–3000 at 3 and 3000–12000 at 10, income
                     // 5000 gives 3000*3/100 + 2000*10/100 = 290.
-                    if (valueTemp < Double.Parse(ds.Tables[0].Rows[i]["taxEnd"].ToString()))
+                    if (income < Double.Parse(ds.Tables[0].Rows[i]["taxEnd"].ToString()))
                     {
-                        taxEnd = valueTemp;
-                        flag = true;
+                        taxEnd = income;
+                        lastBand = true;
 
                     }
                     else
@@ -451,7 +451,7 @@ namespace UserDefFormula
                     // The next band starts where this one stopped, so no slice of income is
                     // counted twice.
                     taxBegin = taxEnd;
-                    if (flag)
+                    if (lastBand)
                     {
                         break;
                     }
