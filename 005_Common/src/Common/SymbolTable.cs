@@ -25,7 +25,7 @@ namespace FormulaParse
 		public static Hashtable  _Hash;
 
 		private IParser _Parser;
-		private OnSymbolStateChanged e;
+		private OnSymbolStateChanged valueChanged;
 
 		public event OnSymbolStateChanged OnValueChanged
 		{
@@ -33,14 +33,14 @@ namespace FormulaParse
 			{
 				lock(this)
 				{
-					e += value;
+					valueChanged += value;
 				}
 			}
 			remove
 			{
 				lock(this)
 				{
-					e -= value;
+					valueChanged -= value;
 				}
 			}
 		}
@@ -170,9 +170,9 @@ namespace FormulaParse
 						// update it until Value is cleared.
 						Var.Value = _Parser.Compute(Var.Expr).ToString();
 					}
-					if (e != null)
+					if (valueChanged != null)
 					{
-						e(name, Var.Expr, Var.Value);
+						valueChanged(name, Var.Expr, Var.Value);
 					}
 				}
 				else
@@ -241,9 +241,9 @@ namespace FormulaParse
 						// A variable with an empty Value and no Expr reaches Compute with null
 						// here and fails.
 						aVar.Value = _Parser.Compute(aVar.Expr).ToString();
-						if (e != null)
+						if (valueChanged != null)
 						{
-							e(varible, aVar.Expr, aVar.Value);
+							valueChanged(varible, aVar.Expr, aVar.Value);
 						}
 					}
 					return aVar.Value;
@@ -269,16 +269,16 @@ namespace FormulaParse
 			{
 				foreach(string key in _Hash.Keys)
 				{
-					Symbol mini_Symbol = (Symbol)_Hash[key];
-					if (!string.IsNullOrEmpty(mini_Symbol.Expr))
+					Symbol aVar = (Symbol)_Hash[key];
+					if (!string.IsNullOrEmpty(aVar.Expr))
 					{
 						// Recomputes every variable with an expression in hash order, so a
 						// variable that depends on another may read a cached value that was not
 						// yet refreshed.
-						mini_Symbol.Value = _Parser.Compute(mini_Symbol.Expr);
-						if (e != null)
+						aVar.Value = _Parser.Compute(aVar.Expr);
+						if (valueChanged != null)
 						{
-							e(key, mini_Symbol.Expr, mini_Symbol.Value);
+							valueChanged(key, aVar.Expr, aVar.Value);
 						}
 					}
 				}

@@ -72,11 +72,11 @@ namespace FormulaParse
 		public string Compute(string tokens)
 		{
 			//将中缀形式表达式转换成后缀形式表达式
-			return Calculate(InfiToPostfix(tokens));
+			return Calculate(InfixToPostfix(tokens));
 		}
 
 		//获得下一个标记
-		private string GetNetToken(ref int pos, string tokens, ref bool isOperator)
+		private string GetNextToken(ref int pos, string tokens, ref bool isOperator)
 		{
 			char ch;
 			//保存解析结果
@@ -102,7 +102,7 @@ namespace FormulaParse
 				//	1 如果上述临时变量为空，返回当前运算符
 				//	2 如果上述临时变量不为空，回退一个字符，
 				//		返回当前临时变量的内容
-				else if (this.Isoperator(ch))
+				else if (this.IsOperator(ch))
 				{
 					if (aToken == "") //前面的字符为空
 					{
@@ -195,14 +195,14 @@ namespace FormulaParse
 				top = _Stack.Pop();
 				
 				//获得当前操作符的优先级
-				int aPriority = this.GetperatorPriority(aOperator);
+				int aPriority = this.GetOperatorPriority(aOperator);
 				
 				//一直弹出堆栈，直到满足对应情况为止
 				while (top != null)
 					//如果堆栈中的运算符的优先级不是小于当前操作符的优先级或当前运算符的之前的操作符不是“（”
 				{
 					//获得当前弹出的操作符的优先级
-					int bPriority = this.GetperatorPriority(top);
+					int bPriority = this.GetOperatorPriority(top);
 
 					//如果满足出栈条件，更新后缀表达式
 					if (bPriority >= aPriority && top != "(")
@@ -228,7 +228,7 @@ namespace FormulaParse
 			return result.TrimEnd(' ');
 		}
 
-		private string  GetSingleOpertor(string op)
+		private string  GetSingleOperator(string op)
 		{
 			switch(op)
 			{
@@ -290,7 +290,7 @@ namespace FormulaParse
 		}
 
 		//检查是否为运算符
-		private bool Isoperator(char token)
+		private bool IsOperator(char token)
 		{
 			//&, |
 			return ("&|<!>=^#,+-*/%()$@".IndexOf(token.ToString()) >= 0);
@@ -303,7 +303,7 @@ namespace FormulaParse
 			return ("@$".IndexOf(token) >= 0);
 		}
 		//获得运算符的优先级
-		private int GetperatorPriority(string token)
+		private int GetOperatorPriority(string token)
 		{
 			switch(token[0])
 			{
@@ -351,7 +351,7 @@ namespace FormulaParse
 		}
 
 		//将参数公式转化为后缀表达式
-		private string InfiToPostfix(string infixTokens)
+		private string InfixToPostfix(string infixTokens)
 		{
 			string netToken;
 			bool isOperator;
@@ -371,7 +371,7 @@ namespace FormulaParse
 				isOperator = false;
 
 				//获得的当前标记
-				netToken = GetNetToken(ref pos, replacedString, ref isOperator);
+				netToken = GetNextToken(ref pos, replacedString, ref isOperator);
 
 				//如果是运算符，则需要进行额外处理
 				if (isOperator)
@@ -424,13 +424,13 @@ namespace FormulaParse
 				#region if token if operator 
 				// Only single-character tokens are operators, so negative literals such as "-1.5"
 				// that reach here stay operands.
-				if (this.Isoperator(eachToken[0]) && eachToken.Length == 1)			//单符号运算符
+				if (this.IsOperator(eachToken[0]) && eachToken.Length == 1)			//单符号运算符
 				{
 					#region Single Operator Condition 
 					if (this.IsSingleOperator(eachToken))		//是否为带符号的数-1 -2 +1 +2
 					{
 						rightoperand = operandStack.Pop(); 
-						op = GetSingleOpertor(eachToken);
+						op = GetSingleOperator(eachToken);
 
 						if (this.IsVariable(rightoperand))           //如果右操作数为变量或非数值型
 						{
@@ -613,7 +613,7 @@ namespace FormulaParse
 			Getfunction(p ,ref invoker , ref methodInfo); 
 			// Undotted names resolve only in the Math table, so plain "Gre" is not a function
 			// unless the name includes its class.
-			return (methodInfo == null)? false:true;
+			return methodInfo != null;
 		}
 		//把参数值 转化参数类型
 		private object FormatValue(string p, string type)
@@ -820,7 +820,7 @@ namespace FormulaParse
 			}
 
 			//将关系运算的第一个参数转换为后续表达式
-			string formatted_relation = this.InfiToPostfix(relation);
+			string formatted_relation = this.InfixToPostfix(relation);
 
 			//返回值与转换的中间变量
 			string compute_Result = null;
@@ -839,14 +839,14 @@ namespace FormulaParse
 				//检查是否是运算符
 				eachToken = tokens[index];
 				//如果运算符，一种　aaa(),如果是单个字符的运算符
-				if (this.Isoperator(eachToken[0]) && eachToken.Length == 1)	//运算符
+				if (this.IsOperator(eachToken[0]) && eachToken.Length == 1)	//运算符
 				{	
 					#region "Operator Only one"				//处理单运算符
 
 					if (this.IsSingleOperator(eachToken))		//是否是-1或+1,进行正负转换
 					{
 						rightoperand = operand_Stack.Pop(); 
-						op = this.GetSingleOpertor(eachToken);
+						op = this.GetSingleOperator(eachToken);
 
 						if (this.IsVariable(rightoperand))           //获得变量但非数值型
 						{
