@@ -154,8 +154,6 @@ namespace TimeSystem.DALFactory
 		public static TimeSystem.IDAL.Iatt_overTimeTotal Createatt_overTimeTotal()   
         {   
             string ClassNamespace=path+".att_overTimeTotal";   
-            // Unlike the neighbouring type factories, this one loads directly, so failures throw
-            // instead of returning null.
             object objType=Assembly.Load(path).CreateInstance(ClassNamespace);   
             return (TimeSystem.IDAL.Iatt_overTimeTotal)objType;          
         }
@@ -210,7 +208,6 @@ namespace TimeSystem.DALFactory
 		{
 			string className = path + ".att_leave";
 			object objType = CreateObject(path,className);
-			// A null result here means the leave DAL could not be created.
 			return (TimeSystem.IDAL.Iatt_leave)objType;
 		}
 
