@@ -19,7 +19,7 @@ namespace TimeSystem.DriveClass
 		{
 			// The name is joined to the factory's namespace prefix, so pass a bare class name such
 			// as "X", not a fully qualified one. A wrong name yields null, not an exception.
-			drive = DriveFactory.Createhum_department(driveName);
+			drive = DriveFactory.CreateDrive(driveName);
 		}
 		//
 		//Summary:

@@ -23,7 +23,7 @@ namespace TimeSystem.DriveClass
 		/// Loads the assembly named by the path constant and creates the type prefix plus "." plus
 		/// interfaceName. An unknown type name returns null.
 		/// </summary>
-		public static IDrive Createhum_department(string interfaceName)
+		public static IDrive CreateDrive(string interfaceName)
         {
             string CacheKey = path + "." + interfaceName;
             // Assembly.Load throws if the assembly cannot be found. The cast throws if the type
