@@ -28,11 +28,7 @@ namespace TimeSystem.Model
         private decimal _leavetime;
         private string _remark;
         private int _operatorid;
-        /// <summary>
-        /// This field backs the public property operatorName. The names differ, so a search for
-        /// "_operatorname" will miss it.
-        /// </summary>
-        private string _operator;
+        private string _operatorname;
         private DateTime _updatetime;
         public att_leave()
         {
@@ -104,8 +100,8 @@ namespace TimeSystem.Model
         }	
         public string operatorName
         {
-            set { _operator = value; }
-            get { return _operator; }
+            set { _operatorname = value; }
+            get { return _operatorname; }
         }	
         public DateTime updatetime
         {
