@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.OleDb;
 using TimeSystem.IDAL;
-using TimeSystem.DBUtility;//Please add references
+using TimeSystem.DBUtility;
 namespace TimeSystem.OleDBDAL
 {
 	/// <summary>

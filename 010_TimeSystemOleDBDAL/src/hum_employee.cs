@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.OleDb;
 using TimeSystem.IDAL;
-using TimeSystem.DBUtility;//Please add references
+using TimeSystem.DBUtility;
 namespace TimeSystem.OleDBDAL
 {
 	/// <summary>
@@ -35,7 +35,7 @@ namespace TimeSystem.OleDBDAL
 		}
 
 
-        public  object ModelItemIsNow(object str)
+        public  object EmptyToDBNull(object str)
         {
             if ((str == null) || (str.ToString().Trim().Length == 0))
             { return DBNull.Value; }
