@@ -69,7 +69,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(")");
 			SqlParameter[] parameters = {
 					new SqlParameter("@empno", SqlDbType.VarChar)};
-			parameters[0].Value = (object)model.empno ?? "";
+			parameters[0].Value = model.empno ?? "";
 			model.id = SqlServerHelper.ExecuteInsert(strSql.ToString(),parameters);
             return model.id;
 		}
@@ -89,7 +89,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" where id="+ model.id +" ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@empno", SqlDbType.VarChar)};
-			parameters[0].Value = (object)model.empno ?? "";
+			parameters[0].Value = model.empno ?? "";
 			SqlServerHelper.ExecuteSql(strSql.ToString(),parameters);
 		}
 

@@ -62,7 +62,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
 			strSql.Append("(select coalesce(max(id),0)+1 from Salary_TaxSet with (updlock, holdlock)),");
-			strSql.Append("'"+Quote(model.colCumnName)+"',");
+			strSql.Append("'"+SqlText(model.colCumnName)+"',");
 			strSql.Append(""+model.startPrice+",");
 			strSql.Append(""+model.taxBegin+",");
 			strSql.Append(""+model.taxEnd+",");
@@ -80,7 +80,7 @@ namespace TimeSystem.SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Salary_TaxSet set ");
-			strSql.Append("colCumnName='"+Quote(model.colCumnName)+"',");
+			strSql.Append("colCumnName='"+SqlText(model.colCumnName)+"',");
 			strSql.Append("startPrice="+model.startPrice+",");
 			strSql.Append("taxBegin="+model.taxBegin+",");
 			strSql.Append("taxEnd="+model.taxEnd+",");
@@ -163,7 +163,7 @@ namespace TimeSystem.SQLServerDAL
 
 		#endregion  BasicMethod
 
-		private static string Quote(string value)
+		private static string SqlText(string value)
 		{
 			return value==null ? "" : value.Replace("'", "''");
 		}

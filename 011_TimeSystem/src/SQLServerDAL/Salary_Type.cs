@@ -63,10 +63,10 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" values (");
 			strSql.Append("(select coalesce(max(id),0)+1 from Salary_Type with (updlock, holdlock)),");
 			strSql.Append(""+model.proID+",");
-			strSql.Append("'"+Quote(model.proName)+"',");
+			strSql.Append("'"+SqlText(model.proName)+"',");
 			strSql.Append(""+model.isShow+",");
-			strSql.Append("'"+Quote(model.proType)+"',");
-			strSql.Append("'"+Quote(model.colType)+"',");
+			strSql.Append("'"+SqlText(model.proType)+"',");
+			strSql.Append("'"+SqlText(model.colType)+"',");
 			strSql.Append(""+model.tableType+",");
 			strSql.Append(""+model.isSave+"");
 			strSql.Append(")");
@@ -82,10 +82,10 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Salary_Type set ");
 			strSql.Append("proID="+model.proID+",");
-			strSql.Append("proName='"+Quote(model.proName)+"',");
+			strSql.Append("proName='"+SqlText(model.proName)+"',");
 			strSql.Append("isShow="+model.isShow+",");
-			strSql.Append("proType='"+Quote(model.proType)+"',");
-			strSql.Append("colType='"+Quote(model.colType)+"',");
+			strSql.Append("proType='"+SqlText(model.proType)+"',");
+			strSql.Append("colType='"+SqlText(model.colType)+"',");
 			strSql.Append("tableType="+model.tableType+",");
 			strSql.Append("isSave="+model.isSave+"");
 			strSql.Append(" where id="+model.id+" ");
@@ -163,7 +163,7 @@ namespace TimeSystem.SQLServerDAL
 
 		#endregion  BasicMethod
 
-		private static string Quote(string value)
+		private static string SqlText(string value)
 		{
 			return value==null ? "" : value.Replace("'", "''");
 		}

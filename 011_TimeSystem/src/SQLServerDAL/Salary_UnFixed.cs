@@ -65,8 +65,8 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" values (");
 			strSql.Append("(select coalesce(max(id),0)+1 from Salary_UnFixed with (updlock, holdlock)),");
 			strSql.Append(""+model.empid+",");
-			strSql.Append("'"+Esc(model.empno)+"',");
-			strSql.Append("'"+Esc(model.YearMonth)+"',");
+			strSql.Append("'"+SqlText(model.empno)+"',");
+			strSql.Append("'"+SqlText(model.YearMonth)+"',");
 			strSql.Append(""+model.UnfixProgram1+",");
 			strSql.Append(""+model.UnfixProgram2+",");
 			strSql.Append(""+model.UnfixProgram3+",");
@@ -83,8 +83,8 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.UnfixProgram14+",");
 			strSql.Append(""+model.UnfixProgram15+",");
 			strSql.Append(""+model.OperatorID+",");
-			strSql.Append("'"+Esc(model.operatorEmpno)+"',");
-			strSql.Append("'"+Esc(model.operatorName)+"',");
+			strSql.Append("'"+SqlText(model.operatorEmpno)+"',");
+			strSql.Append("'"+SqlText(model.operatorName)+"',");
 			strSql.Append("'" + model.operatorTime + "'");
 			strSql.Append(")");
 			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
@@ -101,8 +101,8 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Salary_UnFixed set ");
 			strSql.Append("empid="+model.empid+",");
-			strSql.Append("empno='"+Esc(model.empno)+"',");
-			strSql.Append("YearMonth='"+Esc(model.YearMonth)+"',");
+			strSql.Append("empno='"+SqlText(model.empno)+"',");
+			strSql.Append("YearMonth='"+SqlText(model.YearMonth)+"',");
 			strSql.Append("UnfixProgram1="+model.UnfixProgram1+",");
 			strSql.Append("UnfixProgram2="+model.UnfixProgram2+",");
 			strSql.Append("UnfixProgram3="+model.UnfixProgram3+",");
@@ -119,8 +119,8 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("UnfixProgram14="+model.UnfixProgram14+",");
 			strSql.Append("UnfixProgram15="+model.UnfixProgram15+",");
 			strSql.Append("OperatorID="+model.OperatorID+",");
-			strSql.Append("operatorEmpno='"+Esc(model.operatorEmpno)+"',");
-			strSql.Append("operatorName='"+Esc(model.operatorName)+"',");
+			strSql.Append("operatorEmpno='"+SqlText(model.operatorEmpno)+"',");
+			strSql.Append("operatorName='"+SqlText(model.operatorName)+"',");
 			strSql.Append("operatorTime='"+model.operatorTime+"'");
 			strSql.Append(" where id="+model.id+"");
 			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
@@ -261,7 +261,7 @@ namespace TimeSystem.SQLServerDAL
 		/// <summary>
 		/// 转义字符串中的单引号
 		/// </summary>
-		private static string Esc(string value)
+		private static string SqlText(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
 		}

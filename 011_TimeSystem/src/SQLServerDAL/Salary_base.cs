@@ -63,7 +63,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" values (");
 			strSql.Append("(select coalesce(max(id),0)+1 from Salary_base with (updlock, holdlock)),");
 			strSql.Append(""+model.empid+",");
-			strSql.Append("'"+Quote(model.empno)+"',");
+			strSql.Append("'"+SqlText(model.empno)+"',");
 			strSql.Append(""+model.fixProgram1+",");
 			strSql.Append(""+model.fixProgram2+",");
 			strSql.Append(""+model.fixProgram3+",");
@@ -80,8 +80,8 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(""+model.fixProgram14+",");
 			strSql.Append(""+model.fixProgram15+",");
 			strSql.Append(""+model.OperatorID+",");
-			strSql.Append("'"+Quote(model.operatorEmpno)+"',");
-			strSql.Append("'"+Quote(model.operatorName)+"',");
+			strSql.Append("'"+SqlText(model.operatorEmpno)+"',");
+			strSql.Append("'"+SqlText(model.operatorName)+"',");
 			strSql.Append("'"+model.operatorTime+"'");
 			strSql.Append(")");
 			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
@@ -96,7 +96,7 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Salary_base set ");
 			strSql.Append("empid="+model.empid+",");
-			strSql.Append("empno='"+Quote(model.empno)+"',");
+			strSql.Append("empno='"+SqlText(model.empno)+"',");
 			strSql.Append("fixProgram1="+model.fixProgram1+",");
 			strSql.Append("fixProgram2="+model.fixProgram2+",");
 			strSql.Append("fixProgram3="+model.fixProgram3+",");
@@ -113,8 +113,8 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("fixProgram14="+model.fixProgram14+",");
 			strSql.Append("fixProgram15="+model.fixProgram15+",");
 			strSql.Append("OperatorID="+model.OperatorID+",");
-			strSql.Append("operatorEmpno='"+Quote(model.operatorEmpno)+"',");
-			strSql.Append("operatorName='"+Quote(model.operatorName)+"',");
+			strSql.Append("operatorEmpno='"+SqlText(model.operatorEmpno)+"',");
+			strSql.Append("operatorName='"+SqlText(model.operatorName)+"',");
 			strSql.Append("operatorTime='"+model.operatorTime+"'");
 			strSql.Append(" where id="+model.id+" ");
 			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
@@ -247,7 +247,7 @@ namespace TimeSystem.SQLServerDAL
 
 		#endregion  BasicMethod
 
-		private static string Quote(string value)
+		private static string SqlText(string value)
 		{
 			return value==null ? "" : value.Replace("'", "''");
 		}

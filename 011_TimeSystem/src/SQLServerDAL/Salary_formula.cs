@@ -63,7 +63,7 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" values (");
 			strSql.Append("(select coalesce(max(id),0)+1 from Salary_formula with (updlock, holdlock)),");
 			strSql.Append(""+model.salaryID+",");
-			strSql.Append("'"+Quote(model.formulaStr)+"'");
+			strSql.Append("'"+SqlText(model.formulaStr)+"'");
 			strSql.Append(")");
 			model.id = Convert.ToInt32(TimeSystem.DBUtility.SqlServerHelper.GetSingle(strSql.ToString()));
 
@@ -77,7 +77,7 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Salary_formula set ");
 			strSql.Append("salaryID="+model.salaryID+",");
-			strSql.Append("formulaStr='"+Quote(model.formulaStr)+"'");
+			strSql.Append("formulaStr='"+SqlText(model.formulaStr)+"'");
 			strSql.Append(" where id="+model.id+" ");
 			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
 		}
@@ -139,7 +139,7 @@ namespace TimeSystem.SQLServerDAL
 
 		#endregion  BasicMethod
 
-		private static string Quote(string value)
+		private static string SqlText(string value)
 		{
 			return value==null ? "" : value.Replace("'", "''");
 		}

@@ -62,14 +62,14 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(") output inserted.id");
 			strSql.Append(" values (");
 			strSql.Append("(select coalesce(max(id),0)+1 from Salary_month with (updlock, holdlock)),");
-			strSql.Append("'"+Quote(model.Months)+"',");
+			strSql.Append("'"+SqlText(model.Months)+"',");
 			strSql.Append(""+model.workday+",");
 			strSql.Append(""+model.restday+",");
 			strSql.Append(""+model.totalday+",");
 			strSql.Append(""+model.workTime+",");
 			strSql.Append(""+model.restTime+",");
 			strSql.Append(""+model.totalTime+",");
-			strSql.Append("'"+Quote(model.remark)+"',");
+			strSql.Append("'"+SqlText(model.remark)+"',");
 			strSql.Append("@startdate,");
 			strSql.Append("@endate");
 			strSql.Append(")");
@@ -84,14 +84,14 @@ namespace TimeSystem.SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Salary_month set ");
-			strSql.Append("Months='"+Quote(model.Months)+"',");
+			strSql.Append("Months='"+SqlText(model.Months)+"',");
 			strSql.Append("workday="+model.workday+",");
 			strSql.Append("restday="+model.restday+",");
 			strSql.Append("totalday="+model.totalday+",");
 			strSql.Append("workTime="+model.workTime+",");
 			strSql.Append("restTime="+model.restTime+",");
 			strSql.Append("totalTime="+model.totalTime+",");
-			strSql.Append("remark='"+Quote(model.remark)+"',");
+			strSql.Append("remark='"+SqlText(model.remark)+"',");
 			strSql.Append("startdate=@startdate,");
 			strSql.Append("endate=@endate");
 			strSql.Append(" where id="+model.id+" ");
@@ -184,7 +184,7 @@ namespace TimeSystem.SQLServerDAL
 
 		#endregion  BasicMethod
 
-		private static string Quote(string value)
+		private static string SqlText(string value)
 		{
 			return value==null ? "" : value.Replace("'", "''");
 		}

@@ -62,11 +62,11 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(" values (");
 			strSql.Append("(select coalesce(max(ID),0)+1 from salary with (updlock, holdlock)),");
 			strSql.Append(model.empid+",");
-			strSql.Append("'"+Quote(model.empname)+"',");
-			strSql.Append("'"+Quote(model.empno)+"',");
-			strSql.Append("'"+Quote(model.deptno)+"',");
-			strSql.Append("'"+Quote(model.deptname)+"',");
-			strSql.Append("'"+Quote(model.attmonth)+"',");
+			strSql.Append("'"+SqlText(model.empname)+"',");
+			strSql.Append("'"+SqlText(model.empno)+"',");
+			strSql.Append("'"+SqlText(model.deptno)+"',");
+			strSql.Append("'"+SqlText(model.deptname)+"',");
+			strSql.Append("'"+SqlText(model.attmonth)+"',");
 			strSql.Append("'"+model.startdate+"',");
 			strSql.Append("'"+model.enddate+"',");
 			strSql.Append(model.shouldpresent+",");
@@ -149,9 +149,9 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(model.sl14+",");
 			strSql.Append(model.sl15+",");
 			strSql.Append(model.operatorid+",");
-			strSql.Append("'"+Quote(model.operatorname)+"',");
+			strSql.Append("'"+SqlText(model.operatorname)+"',");
 			strSql.Append("'"+model.updatetime+"',");
-			strSql.Append("'"+Quote(model.remark)+"'");
+			strSql.Append("'"+SqlText(model.remark)+"'");
 			strSql.Append(")");
 		model.ID = Convert.ToInt32(SqlServerHelper.GetSingle(strSql.ToString()));
          return model.ID;
@@ -165,11 +165,11 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("update salary set ");
 			strSql.Append("id="+model.ID+",");
 			strSql.Append("empid="+model.empid+",");
-			strSql.Append("empname='"+Quote(model.empname)+"',");
-			strSql.Append("empno='"+Quote(model.empno)+"',");
-			strSql.Append("deptno='"+Quote(model.deptno)+"',");
-			strSql.Append("deptname='"+Quote(model.deptname)+"',");
-			strSql.Append("attmonth='"+Quote(model.attmonth)+"',");
+			strSql.Append("empname='"+SqlText(model.empname)+"',");
+			strSql.Append("empno='"+SqlText(model.empno)+"',");
+			strSql.Append("deptno='"+SqlText(model.deptno)+"',");
+			strSql.Append("deptname='"+SqlText(model.deptname)+"',");
+			strSql.Append("attmonth='"+SqlText(model.attmonth)+"',");
 			strSql.Append("startdate='"+model.startdate+"',");
 			strSql.Append("enddate='"+model.enddate+"',");
 			strSql.Append("shouldpresent="+model.shouldpresent+",");
@@ -252,9 +252,9 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("sl14="+model.sl14+",");
 			strSql.Append("sl15="+model.sl15+",");
 			strSql.Append("operatorid="+model.operatorid+",");
-			strSql.Append("operatorname='"+Quote(model.operatorname)+"',");
+			strSql.Append("operatorname='"+SqlText(model.operatorname)+"',");
 			strSql.Append("updatetime='"+model.updatetime+"',");
-			strSql.Append("remark='"+Quote(model.remark)+"'");
+			strSql.Append("remark='"+SqlText(model.remark)+"'");
 			strSql.Append(" where ID="+model.ID);
 			SqlServerHelper.ExecuteSql(strSql.ToString());
 	}
@@ -658,7 +658,7 @@ namespace TimeSystem.SQLServerDAL
 	/// <summary>
 	/// 转义字符串中的单引号
 	/// </summary>
-	private static string Quote(string value)
+	private static string SqlText(string value)
 	{
 		if(value==null)
 		{

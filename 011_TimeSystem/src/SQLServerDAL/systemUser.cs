@@ -63,9 +63,9 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("username,password,authority");
 			strSql.Append(")");
 			strSql.Append(" values (");
-			strSql.Append("'"+Esc(model.username)+"',");
-			strSql.Append("'"+Esc(model.password)+"',");
-			strSql.Append("'"+Esc(model.authority)+"'");
+			strSql.Append("'"+SqlText(model.username)+"',");
+			strSql.Append("'"+SqlText(model.password)+"',");
+			strSql.Append("'"+SqlText(model.authority)+"'");
 			strSql.Append(")");
 			model.id = TimeSystem.DBUtility.SqlServerHelper.ExecuteInsert(strSql.ToString());
 			return model.id;
@@ -80,9 +80,9 @@ namespace TimeSystem.SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update systemUser set ");
-			strSql.Append("username='"+Esc(model.username)+"',");
-			strSql.Append("password='"+Esc(model.password)+"',");
-			strSql.Append("authority='"+Esc(model.authority)+"'");
+			strSql.Append("username='"+SqlText(model.username)+"',");
+			strSql.Append("password='"+SqlText(model.password)+"',");
+			strSql.Append("authority='"+SqlText(model.authority)+"'");
 			strSql.Append(" where id="+model.id+"");
 			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
 		}
@@ -149,7 +149,7 @@ namespace TimeSystem.SQLServerDAL
 		/// <summary>
 		/// 转义字符串中的单引号
 		/// </summary>
-		private static string Esc(string value)
+		private static string SqlText(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
 		}

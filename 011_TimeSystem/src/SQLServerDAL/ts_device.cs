@@ -63,27 +63,27 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append(")");
 			strSql.Append(" values (");
 			strSql.Append(""+model.dev_type+",");
-			strSql.Append("'"+Esc(model.dev_name)+"',");
+			strSql.Append("'"+SqlText(model.dev_name)+"',");
 			strSql.Append(""+model.dev_code+",");
 			strSql.Append(""+model.dev_licence+",");
-			strSql.Append("'"+Esc(model.dev_host)+"',");
-			strSql.Append("'"+Esc(model.dev_ip)+"',");
+			strSql.Append("'"+SqlText(model.dev_host)+"',");
+			strSql.Append("'"+SqlText(model.dev_ip)+"',");
 			strSql.Append(""+model.dev_port+",");
 			strSql.Append(""+model.dev_add+",");
 			strSql.Append(""+model.dev_baudrate+",");
-			strSql.Append("'"+Esc(model.dev_password)+"',");
+			strSql.Append("'"+SqlText(model.dev_password)+"',");
 			strSql.Append(""+model.dev_state+",");
 			strSql.Append(""+model.dev_jc+",");
-			strSql.Append("'"+Esc(model.dev_text)+"',");
-			strSql.Append("'"+Esc(model.dev_log)+"',");
+			strSql.Append("'"+SqlText(model.dev_text)+"',");
+			strSql.Append("'"+SqlText(model.dev_log)+"',");
 			strSql.Append(""+model.dev_link+",");
 			strSql.Append(""+model.dev_devrulezu+",");
 			strSql.Append(""+model.dev_devrulezuc+",");
 			strSql.Append(""+model.dev_devrulezuo+",");
 			strSql.Append(""+model.dev_devrulezul+",");
-			strSql.Append("'"+Esc(model.dev_cs)+"',");
-			strSql.Append("'"+Esc(model.dev_admin)+"',");
-			strSql.Append("'"+Esc(model.gly_no)+"',");
+			strSql.Append("'"+SqlText(model.dev_cs)+"',");
+			strSql.Append("'"+SqlText(model.dev_admin)+"',");
+			strSql.Append("'"+SqlText(model.gly_no)+"',");
 			strSql.Append("'"+ model.dev_update +"'");
 			strSql.Append(")");
 			model.dev_serial = TimeSystem.DBUtility.SqlServerHelper.ExecuteInsert(strSql.ToString());
@@ -100,27 +100,27 @@ namespace TimeSystem.SQLServerDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update ts_device set ");
 			strSql.Append("dev_type="+model.dev_type+",");
-			strSql.Append("dev_name='"+Esc(model.dev_name)+"',");
+			strSql.Append("dev_name='"+SqlText(model.dev_name)+"',");
 			strSql.Append("dev_code="+model.dev_code+",");
 			strSql.Append("dev_licence="+model.dev_licence+",");
-			strSql.Append("dev_host='"+Esc(model.dev_host)+"',");
-			strSql.Append("dev_ip='"+Esc(model.dev_ip)+"',");
+			strSql.Append("dev_host='"+SqlText(model.dev_host)+"',");
+			strSql.Append("dev_ip='"+SqlText(model.dev_ip)+"',");
 			strSql.Append("dev_port="+model.dev_port+",");
 			strSql.Append("dev_add="+model.dev_add+",");
 			strSql.Append("dev_baudrate="+model.dev_baudrate+",");
-			strSql.Append("dev_password='"+Esc(model.dev_password)+"',");
+			strSql.Append("dev_password='"+SqlText(model.dev_password)+"',");
 			strSql.Append("dev_state="+model.dev_state+",");
 			strSql.Append("dev_jc="+model.dev_jc+",");
-			strSql.Append("dev_text='"+Esc(model.dev_text)+"',");
-			strSql.Append("dev_log='"+Esc(model.dev_log)+"',");
+			strSql.Append("dev_text='"+SqlText(model.dev_text)+"',");
+			strSql.Append("dev_log='"+SqlText(model.dev_log)+"',");
 			strSql.Append("dev_link="+model.dev_link+",");
 			strSql.Append("dev_devrulezu="+model.dev_devrulezu+",");
 			strSql.Append("dev_devrulezuc="+model.dev_devrulezuc+",");
 			strSql.Append("dev_devrulezuo="+model.dev_devrulezuo+",");
 			strSql.Append("dev_devrulezul="+model.dev_devrulezul+",");
-			strSql.Append("dev_cs='"+Esc(model.dev_cs)+"',");
-			strSql.Append("dev_admin='"+Esc(model.dev_admin)+"',");
-			strSql.Append("gly_no='"+Esc(model.gly_no)+"',");
+			strSql.Append("dev_cs='"+SqlText(model.dev_cs)+"',");
+			strSql.Append("dev_admin='"+SqlText(model.dev_admin)+"',");
+			strSql.Append("gly_no='"+SqlText(model.gly_no)+"',");
 			strSql.Append("dev_update='"+ model.dev_update +"'");
 			strSql.Append(" where dev_serial="+model.dev_serial+"");
 			TimeSystem.DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString());
@@ -266,7 +266,7 @@ namespace TimeSystem.SQLServerDAL
 		/// <summary>
 		/// 转义字符串中的单引号
 		/// </summary>
-		private static string Esc(string value)
+		private static string SqlText(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
 		}
