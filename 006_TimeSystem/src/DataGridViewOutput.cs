@@ -138,7 +138,6 @@ namespace TimeSystem
 			return hasDigit;
         }//end isNumeric +,- for signed 
 
-        //20160116 f10-f80 Export 2Excellist
         public static void Export2Excellist(ref DataGridView dataGridView1, ref DataGridView datagridview2, ref DataGridView datagridview3, int et)
         {
             FileStream fileStream = null;
@@ -198,17 +197,17 @@ namespace TimeSystem
                 for (int i = 0; i < datagridview2.RowCount; i++)
                 {
 
-                    //f2. PERSON INFORMATION
+                    //PERSON INFORMATION
 
                     writesheet(ref workbook, 0, ref datagridview2, "$", ref oldempID, 2, ref xlsnameFilePath, ref i);
 
-                    //f3. LEAVE DATA
+                    //LEAVE DATA
                     writesheetcol(ref workbook, 2, ref datagridview3, oldempID, 2, "@");
 
-                    //f1. ATTEND DATA
+                    //ATTEND DATA
                     writesheetcol(ref workbook, 1, ref dataGridView1, oldempID, 2, "#");
 
-                    //f0. NEXT RECORD
+                    //NEXT RECORD
                     if (i + 1 < datagridview2.RowCount)
                     {
                         // An empty cell 2 gives 0; any other value that is not an integer throws,
@@ -216,17 +215,17 @@ namespace TimeSystem
                         oldempID = Convert.ToInt32(datagridview2.Rows[i + 1].Cells[2].Value);
                     }
 
-                    //f5.SAVE FILE
+                    //SAVE FILE
                     FileStream file = new FileStream(FilePath + "\\" + fileprefix + xlsnameFilePath, FileMode.Create);
                     
                     workbook.Write(file);
                     file.Close();
 
-                    //f6.CLOSE FILE
+                    //CLOSE FILE
                     fileStream.Close();
                     fileStream.Dispose();
 
-                    //f7.OPEN FILE   
+                    //OPEN FILE   
                     fileStream = new FileStream(xlsTemplateFilePath, FileMode.Open, FileAccess.Read); 
                     workbook = new NPOI.HSSF.UserModel.HSSFWorkbook(fileStream);
                 }
@@ -300,27 +299,27 @@ namespace TimeSystem
                 for (int i = 0; i < dataGridView1.RowCount; i++)
                 {
 
-                    //f2. PERSON INFORMATION
+                    //PERSON INFORMATION
 
                     writesheet(ref workbook, 0, ref dataGridView1, "$", ref oldempID, 2, ref xlsnameFilePath, ref i);
 
-                    //f0. NEXT RECORD
+                    //NEXT RECORD
                     if (i + 1 < dataGridView1.RowCount)
                     {
                         oldempID = Convert.ToInt32(dataGridView1.Rows[i + 1].Cells[2].Value);
                     }
 
-                    //f5.SAVE FILE
+                    //SAVE FILE
                     FileStream file = new FileStream(FilePath + "\\" + fileprefix + xlsnameFilePath, FileMode.Create);
                    
                     workbook.Write(file);
                     file.Close();
 
-                    //f6.CLOSE FILE
+                    //CLOSE FILE
                     fileStream.Close();
                     fileStream.Dispose();
 
-                    //f7.OPEN FILE   
+                    //OPEN FILE   
                     fileStream = new FileStream(xlsTemplateFilePath, FileMode.Open, FileAccess.Read); 
                     workbook = new NPOI.HSSF.UserModel.HSSFWorkbook(fileStream);
                 }
@@ -340,7 +339,6 @@ namespace TimeSystem
 
         }
 
-        //20160115 f1-----f7 Export2Excelfile
         public static void Export2ExcelFile(ref DataGridView dataGridView1, int et, int employeeIDCol)
         {
             FileStream fileStream = null;
@@ -405,13 +403,13 @@ namespace TimeSystem
                 writesheetcol(ref workbook, 0, ref dataGridView1, 0, employeeIDCol, "#");
                 xlsnameFilePath = System.DateTime.Now.ToString("ddMMyyHHmm") +".xls";
 
-                //f5.SAVE FILE
+                //SAVE FILE
                 FileStream file = new FileStream(FilePath + "\\" + fileprefix + xlsnameFilePath, FileMode.Create);
                 
                 workbook.Write(file);
                 file.Close();
 
-                //f6.CLOSE FILE
+                //CLOSE FILE
                 fileStream.Close();
                 fileStream.Dispose();
                 MessageBox.Show("ok,Done!");
@@ -439,15 +437,15 @@ namespace TimeSystem
             try
             {
                 NPOI.HSSF.UserModel.HSSFPalette customPalette =  workbook.GetCustomPalette();
-                NPOI.HSSF.Util.HSSFColor XlColour = customPalette.FindColor(SystemColour.R, SystemColour.G, SystemColour.B);
-                if (XlColour == null)
+                NPOI.HSSF.Util.HSSFColor paletteColour = customPalette.FindColor(SystemColour.R, SystemColour.G, SystemColour.B);
+                if (paletteColour == null)
                 {
-                    XlColour = customPalette.AddColor(SystemColour.R, SystemColour.G, SystemColour.B);
-                    XLColour = XlColour.Indexed;
+                    paletteColour = customPalette.AddColor(SystemColour.R, SystemColour.G, SystemColour.B);
+                    XLColour = paletteColour.Indexed;
                 }
                 else
                 {
-                    XLColour = XlColour.Indexed;
+                    XLColour = paletteColour.Indexed;
                 }
                 return XLColour;
             }
@@ -651,7 +649,7 @@ namespace TimeSystem
             string[] startCol = new string[columnscount+2];
             string[] gridcolname = new string[columnscount+2];
            
-            int acsii = 0;int index = 0;int j = 0;int hiddencount = 0;
+            int ascii = 0;int index = 0;int j = 0;int hiddencount = 0;
             // Looks for the column whose DisplayIndex equals index. Each hidden column found
             // increases hiddencount, which shifts the following visible columns left so the sheet
             // has no gaps.
@@ -669,13 +667,13 @@ namespace TimeSystem
                             // 'A', position 26 is "AA", and position 52 is "BA". Position 78 and
                             // beyond gets no letter, so those columns produce an invalid range
                             // address.
-                            acsii=index-hiddencount+65;
-                            if (acsii >= 65 && acsii < 91)
-                                 startCol[index-hiddencount] = Convert.ToString((char)acsii);
-                            else if (acsii >= 91 && acsii < 117)
-                                startCol[index-hiddencount] = "A" + Convert.ToString((char)(acsii - 26));
-                            else if (acsii >= 117 && acsii < 143)
-                                startCol[index-hiddencount] = "B" + Convert.ToString((char)(acsii - 52));
+                            ascii=index-hiddencount+65;
+                            if (ascii >= 65 && ascii < 91)
+                                 startCol[index-hiddencount] = Convert.ToString((char)ascii);
+                            else if (ascii >= 91 && ascii < 117)
+                                startCol[index-hiddencount] = "A" + Convert.ToString((char)(ascii - 26));
+                            else if (ascii >= 117 && ascii < 143)
+                                startCol[index-hiddencount] = "B" + Convert.ToString((char)(ascii - 52));
                             gridcolname[index-hiddencount] = col.Name;
                             
                             break;
