@@ -5,9 +5,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 data=$(realpath -m "${1:-timesystem.db}")
-dotnet build 006_TimeSystem/TimeSystem.csproj -nologo -v q
+dotnet build src/TimeSystem/TimeSystem.csproj -nologo -v q
 dotnet build stubs/SqlServer/SqlServerStub.csproj -nologo -v q
-out=006_TimeSystem/bin/Debug/net48
+out=src/TimeSystem/bin/Debug/net48
 gcc -shared -fPIC -O2 -o "$out/libterminal.so" stubs/terminal/terminal.c
 log=$(mktemp)
 mono stubs/SqlServer/bin/Debug/net48/SqlServerStub.exe 14330 "$data" db/TimeSystem.sql > "$log" 2>&1 &
