@@ -1,5 +1,4 @@
 using System.Reflection;
-using System.Runtime.Remoting;
 namespace TimeSystem.DriveClass
 {
     public sealed class DriveFactory
