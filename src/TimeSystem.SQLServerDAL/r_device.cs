@@ -71,11 +71,11 @@ namespace TimeSystem.SQLServerDAL
 			strSql.Append("Num,CI,SI,HI,CodeStr,Rdate");
 			strSql.Append(")");
 			strSql.Append(" values (");
-			strSql.Append(""+"'"+SqlText(model.Num)+"',");
-			strSql.Append(""+"'"+SqlText(model.CI)+"',");
-			strSql.Append(""+"'"+SqlText(model.SI)+"',");
-			strSql.Append(""+"'"+SqlText(model.HI)+"',");
-			strSql.Append(""+"'"+SqlText(model.CodeStr)+"',");
+			strSql.Append(""+"'"+EscapeSql(model.Num)+"',");
+			strSql.Append(""+"'"+EscapeSql(model.CI)+"',");
+			strSql.Append(""+"'"+EscapeSql(model.SI)+"',");
+			strSql.Append(""+"'"+EscapeSql(model.HI)+"',");
+			strSql.Append(""+"'"+EscapeSql(model.CodeStr)+"',");
 			strSql.Append("@Rdate");
 			strSql.Append(")");
 
@@ -95,11 +95,11 @@ namespace TimeSystem.SQLServerDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update r_device set ");
-			strSql.Append("Num='"+SqlText(model.Num)+"',");
-			strSql.Append("CI='"+SqlText(model.CI)+"',");
-			strSql.Append("SI='"+SqlText(model.SI)+"',");
-			strSql.Append("HI='"+SqlText(model.HI)+"',");
-			strSql.Append("CodeStr='"+SqlText(model.CodeStr)+"',");
+			strSql.Append("Num='"+EscapeSql(model.Num)+"',");
+			strSql.Append("CI='"+EscapeSql(model.CI)+"',");
+			strSql.Append("SI='"+EscapeSql(model.SI)+"',");
+			strSql.Append("HI='"+EscapeSql(model.HI)+"',");
+			strSql.Append("CodeStr='"+EscapeSql(model.CodeStr)+"',");
 			strSql.Append("Rdate=@Rdate");
 			strSql.Append(" where id="+model.id+" ");
 			DBUtility.SqlServerHelper.ExecuteSql(strSql.ToString(), new SqlParameter("@Rdate", model.Rdate));
@@ -168,7 +168,7 @@ namespace TimeSystem.SQLServerDAL
 
 		#endregion  BasicMethod
 
-		private static string SqlText(string value)
+		private static string EscapeSql(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
 		}
